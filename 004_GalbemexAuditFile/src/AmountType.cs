@@ -1,0 +1,18 @@
+namespace Galbemex.AuditFile
+{
+    /// <summary>
+    /// Amount type.
+    /// </summary>
+    public enum AmountType
+    {
+        /// <summary>
+        /// Debit
+        /// </summary>
+        Debit = 0,
+
+        /// <summary>
+        /// Credit
+        /// </summary>
+        Credit = 1
+    }
+}
