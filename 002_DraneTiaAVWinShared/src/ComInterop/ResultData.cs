@@ -131,12 +131,11 @@ namespace DraneTia.AVWin.Shared.ComInterop {
 			return resultData;
 		}
 		/// <summary>
-		/// Looks up the converter by the short type Name, while GetValue uses FullName, so
-		/// registrations must match the key used here.
+		/// Looks up the converter by the type's FullName, the key registrations and GetValue use.
 		/// </summary>
 		public object GetAvSource() {
 			ArrayList result = new ArrayList();
-			TypeFactory.Instance.GetAvSource(_type.Name, _data, result);
+			TypeFactory.Instance.GetAvSource(_type.FullName, _data, result);
 			if (result.Count == 0) {
 				return null;
 			}

@@ -106,10 +106,18 @@ namespace DraneTia.AVWin.Shared.WebService
        {
          try
          {
-           // dynamic reads Task<T>.Result without knowing T. A faulted task throws through the
-           // binder, so the exception is unwrapped below.
-           object? result = ((dynamic)t).Result;
-           InteropExecuter.AddResults(results, result!);
+           // A faulted task is mapped through its own exception, not the AggregateException.
+           if (t.IsFaulted)
+           {
+             return InteropExecuter.HandleException(errorHandler!, t.Exception!.InnerException!);
+           }
+
+           // dynamic reads Task<T>.Result without knowing T; a plain Task has no result.
+           if (t.GetType().IsGenericType && t.GetType().GetGenericArguments()[0].Name != "VoidTaskResult")
+           {
+             object? result = ((dynamic)t).Result;
+             InteropExecuter.AddResults(results, result!);
+           }
          }
          catch (System.Reflection.TargetInvocationException tex)
          {
