@@ -156,13 +156,9 @@ namespace Galbemex.AuditFile
                 // line and its position, and the original XmlException is kept as the inner
                 // exception.
                 StringBuilder message = new StringBuilder();
-                message.AppendLine(Resources.ExceptionInvalidAuditFile);
-                message.Append(Resources.ExceptionMessage);
-                message.AppendLine(xmlException.Message);
-                message.Append(Resources.ExceptionLine);
-                message.AppendLine(xmlException.LineNumber.ToString(CultureInfo.CurrentCulture));
-                message.Append(Resources.ExceptionPosition);
-                message.Append(xmlException.LinePosition.ToString(CultureInfo.CurrentCulture));
+                message.AppendLine(string.Format(CultureInfo.CurrentCulture, Resources.ExceptionMessage, Resources.ExceptionInvalidAuditFile, xmlException.Message));
+                message.AppendLine(string.Format(CultureInfo.CurrentCulture, Resources.ExceptionLine, xmlException.LineNumber));
+                message.Append(string.Format(CultureInfo.CurrentCulture, Resources.ExceptionPosition, xmlException.LineNumber, xmlException.LinePosition));
 
                 throw new AuditFileException(message.ToString(), xmlException);
             }

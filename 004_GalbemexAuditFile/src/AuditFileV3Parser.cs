@@ -90,6 +90,7 @@ namespace Galbemex.AuditFile
             // A missing streetAddress still produces an Address object, with all of its fields
             // null.
             generalSettings.StreetAddress = ParseAddress(streetAddressElement);
+            generalSettings.PostalAddress = ParseAddress(companyElement.Element(ns + "postalAddress"));
 
             return generalSettings;
         }

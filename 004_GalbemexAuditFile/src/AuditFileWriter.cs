@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Xml;
 
@@ -334,6 +335,20 @@ namespace Galbemex.AuditFile
                 {
                     auditFile.WriteStartElement("website");
                     auditFile.WriteValue(customerSupplier.Website.TrimEnd());
+                    auditFile.WriteEndElement();
+                }
+
+                if (!string.IsNullOrWhiteSpace(customerSupplier.CommerceNumber))
+                {
+                    auditFile.WriteStartElement("commerceNr");
+                    auditFile.WriteValue(customerSupplier.CommerceNumber.TrimEnd());
+                    auditFile.WriteEndElement();
+                }
+
+                if (!string.IsNullOrWhiteSpace(customerSupplier.VatRegistrationCountry))
+                {
+                    auditFile.WriteStartElement("taxRegistrationCountry");
+                    auditFile.WriteValue(customerSupplier.VatRegistrationCountry.TrimEnd());
                     auditFile.WriteEndElement();
                 }
 
@@ -689,7 +704,7 @@ namespace Galbemex.AuditFile
                         dailyJournalType = "Z";
                         break;
                     default:
-                        throw new AuditFileException(Resources.ExceptionInvalidJournalType);
+                        throw new AuditFileException(string.Format(CultureInfo.CurrentCulture, Resources.ExceptionInvalidJournalType, journal.DailyJournalType));
                 }
 
                 auditFile.WriteStartElement("jrnTp");
@@ -966,6 +981,8 @@ namespace Galbemex.AuditFile
 
                 foreach (var obsl in obSubLedger.OpeningBalanceSubledgerLines)
                 {
+                    auditFile.WriteStartElement("obSbLine");
+
                     auditFile.WriteStartElement("nr");
                     auditFile.WriteValue(obsl.Number);
                     auditFile.WriteEndElement();
@@ -1023,6 +1040,8 @@ namespace Galbemex.AuditFile
                     auditFile.WriteStartElement("projID");
                     auditFile.WriteValue(obsl.ProjectId);
                     auditFile.WriteEndElement();
+
+                    auditFile.WriteEndElement();
                 }
 
                 auditFile.WriteEndElement();
@@ -1062,7 +1081,7 @@ namespace Galbemex.AuditFile
                     amountTypeString = "C";
                     break;
                 default:
-                    throw new AuditFileException(Resources.ExceptionInvalidAmountType);
+                    throw new AuditFileException(string.Format(CultureInfo.CurrentCulture, Resources.ExceptionInvalidAmountType, amountType));
             }
 
             return amountTypeString;
@@ -1090,7 +1109,7 @@ namespace Galbemex.AuditFile
                     subledgerTypeString = "ZZ";
                     break;
                 default:
-                    throw new AuditFileException(Resources.ExceptionInvalidSubledgerType);
+                    throw new AuditFileException(string.Format(CultureInfo.CurrentCulture, Resources.ExceptionInvalidSubledgerType, subledgerType));
             }
 
             return subledgerTypeString;
@@ -1111,7 +1130,7 @@ namespace Galbemex.AuditFile
                     invoicePurchaseSalesTypeString = "S";
                     break;
                 default:
-                    throw new AuditFileException(Resources.ExceptionInvalidInvoicePurchaseSalesType);
+                    throw new AuditFileException(string.Format(CultureInfo.CurrentCulture, Resources.ExceptionInvalidInvoicePurchaseSalesType, invoicePurchaseSalesType));
             }
 
             return invoicePurchaseSalesTypeString;
@@ -1135,7 +1154,7 @@ namespace Galbemex.AuditFile
                     mutationTypeString = "Z";
                     break;
                 default:
-                    throw new AuditFileException(Resources.ExceptionInvalidMutationType);
+                    throw new AuditFileException(string.Format(CultureInfo.CurrentCulture, Resources.ExceptionInvalidMutationType, mutationType));
             }
 
             return mutationTypeString;

@@ -143,7 +143,7 @@ void Print(object? value)
     else if (value is IEnumerable items) foreach (var item in items) Print(item);
     else
     {
-        var properties = value.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0).ToList();
+        var properties = value.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.GetIndexParameters().Length == 0).ToList();
         if (properties.Count == 0) Console.WriteLine(Text(value));
         foreach (var p in properties)
         {

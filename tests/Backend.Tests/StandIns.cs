@@ -40,3 +40,12 @@ public static class StandIns
         }
     }
 }
+
+public static class Repo
+{
+    /// <summary>The repository's root folder (where Backend.sln is).</summary>
+    public static string Root { get; } = FindRoot(AppContext.BaseDirectory);
+
+    private static string FindRoot(string folder) =>
+        File.Exists(Path.Combine(folder, "Backend.sln")) ? folder : FindRoot(Path.GetDirectoryName(folder.TrimEnd('/'))!);
+}
