@@ -1,8 +1,9 @@
 // Stand-in of the eBanking REST API v1, the bank service behind DraneTia.EBanking.AVWin: transactions,
 // bank statements, bank orders and client registrations of a licence (TLS client certificate issued by
-// the test CA for that licence), pre-registrations, licence activation (a licence check: always refused)
-// and the back-office / Melsalix synchronisation (contact certificate). Everything under /ebanking/;
-// state in memory, seed stubs/data/ebanking.json. Error body: {"namespace","name","message"}.
+// the test CA for that licence), pre-registrations, licence activation (a licence check: it checks licence
+// and password, then always refuses) and the back-office / Melsalix synchronisation (contact certificate).
+// Everything under /ebanking/; state in memory, seed stubs/data/ebanking.json. Error body:
+// {"namespace","name","message"}.
 using System.Globalization;
 using System.Security.Cryptography.X509Certificates;
 using System.Text.Json;
@@ -98,7 +99,9 @@ public static class EBankingServer
         Route(api, "POST", "licenses/activation", (c, body) =>
         {
             s.AnyCertificate(c);
-            Parse<JsonElement>(body);
+            var request = Parse<Activation>(body);
+            if (!s.Licenses.TryGetValue(request.License ?? "", out var license)) throw Invalid($"unknown licence '{request.License}'");
+            if (license.Password != request.Password) throw new Refusal(400, "InvalidPassword", "wrong password");
             throw Invalid("licence activation refused");
         });
         Route(api, "POST", "preregistrations", (c, body) => s.PreRegister(c, Parse<PreRegistration>(body)));
@@ -423,7 +426,8 @@ public static class EBankingServer
 
     private sealed record Seed(int PageSize, string BackOfficeSubject, List<SeedLicense> Licenses, List<SeedAccount> Accounts,
         List<SeedTransaction> Transactions, List<SeedRegistration> Registrations);
-    private sealed record SeedLicense(string LicenseKey, string CustomerName, DateTime ValidUntil);
+    private sealed record SeedLicense(string LicenseKey, string CustomerName, DateTime ValidUntil, string? Password);
+    private sealed record Activation(string? License, string? Password);
     private sealed record SeedAccount(string License, string Iban, string Bic, string HolderName, string Currency, decimal OpeningBalance);
     private sealed record SeedTransaction(string Account, DateTime BookingDate, DateTime ValueDate, decimal Amount, string CounterpartyName, string CounterpartyAccount, string Description);
     private sealed class SeedRegistration
