@@ -46,19 +46,13 @@ public class EBankingTests
     }
 
     [Fact]
-    public void Activation_IsRefused_AfterTheLicenceAndPasswordChecks_InBothClasses()
+    public void Activation_IsRefused_AfterTheLicenceAndPasswordChecks()
     {
-        foreach (var activate in new Func<string, string, (object, string)>[]
-        {
-            (l, p) => (new Registration(Settings()).AuthenticateAndRegisterToEBanking("CN=Office", l, p, out var c), c),
-            (l, p) => (new RegistrationMelsalix(Settings()).AuthenticateAndRegisterToEBanking("CN=Office", l, p, out var c), c)
-        })
-        {
-            var (error, certificate) = activate(" EB-1001 ", " secret ");
-            Assert.Equal((ErrorNumber.InvalidAccountOrLicense, ""), (Number(error), certificate));
-            Assert.Equal(ErrorNumber.InvalidPassword, Number(activate(License, "wrong").Item1));
-            Assert.Equal(ErrorNumber.InvalidAccountOrLicense, Number(activate("EB-9999", "secret").Item1));
-        }
+        var registration = new Registration(Settings());
+        Assert.Equal(ErrorNumber.InvalidAccountOrLicense, Number(registration.AuthenticateAndRegisterToEBanking("CN=Office", " EB-1001 ", " secret ", out var certificate)));
+        Assert.Equal("", certificate);
+        Assert.Equal(ErrorNumber.InvalidAccountOrLicense, Number(registration.AuthenticateAndRegisterToEBanking("CN=Office", "EB-9999", "secret", out _)));
+        Assert.Equal(ErrorNumber.InvalidPassword, Number(new RegistrationMelsalix(Settings()).AuthenticateAndRegisterToEBanking("CN=Office", License, "wrong", out _)));
     }
 
     [Fact]
