@@ -16,7 +16,7 @@ public static class EBankingServer
 {
     private const string Ns = "DraneTia.EBanking.RestApi.v1";
     private static readonly object Gate = new();
-    private static readonly JsonSerializerOptions Json = new(JsonSerializerDefaults.Web) { Converters = { new JsonStringEnumConverter() } };
+    private static readonly JsonSerializerOptions Web = new(JsonSerializerDefaults.Web) { Converters = { new JsonStringEnumConverter() } };
 
     public static void Map(WebApplication app)
     {
@@ -27,7 +27,7 @@ public static class EBankingServer
         Route(api, "GET", "transactions/accounts", (c, _) =>
         {
             var license = s.Client(c, Query(c, "license"));
-            return Results.Json(s.Accounts.Where(a => a.License == license).Select(a => a.Iban));
+            return Reply(s.Accounts.Where(a => a.License == license).Select(a => a.Iban));
         });
         Route(api, "GET", "transactions", (c, _) =>
         {
@@ -38,13 +38,13 @@ public static class EBankingServer
             var page = s.Transactions.Where(t => t.Account == account.Iban && t.BookingDate >= from && t.BookingDate <= to
                     && (t.Year > after.Year || t.Year == after.Year && t.Number > after.Number))
                 .OrderBy(t => t.Year).ThenBy(t => t.Number).Take(s.Seed.PageSize);
-            return Results.Json(new { transactions = page.Select(Dto) });
+            return Reply(new { transactions = page.Select(Dto) });
         });
         Route(api, "GET", "bankstatements", (c, _) =>
         {
             var account = s.Account(c, Query(c, "account"), s.Client(c, Query(c, "license")));
             var (from, to) = (Date(Query(c, "from")), Date(Query(c, "to")));
-            return Results.Json(s.Statements(account).Where(x => x.Date >= from && x.Date <= to)
+            return Reply(s.Statements(account).Where(x => x.Date >= from && x.Date <= to)
                 .Select(x => new { year = x.Year, referenceNumber = x.Reference, accountNumber = account.Iban }));
         });
         Route(api, "GET", "bankstatements/{account}/{year}/{reference}", (c, _) =>
@@ -53,7 +53,7 @@ public static class EBankingServer
             var (year, reference) = (Int((string?)c.GetRouteValue("year")), Int((string?)c.GetRouteValue("reference")));
             var x = s.Statements(account).FirstOrDefault(x => x.Year == year && x.Reference == reference)
                 ?? throw new Refusal(404, "NotFound", $"no statement {year}/{reference} of {account.Iban}");
-            return Results.Json(new
+            return Reply(new
             {
                 id = new { year, referenceNumber = reference, accountNumber = account.Iban }, statementDate = x.Date,
                 currency = account.Currency, openingBalance = x.Opening, closingBalance = x.Closing, lines = x.Lines.Select(Dto)
@@ -65,13 +65,13 @@ public static class EBankingServer
         {
             var license = s.Client(c, Query(c, "license"));
             if (!s.Batches.TryGetValue((license, (string)c.GetRouteValue("id")!), out var date)) throw Invalid("unknown batch");
-            return Results.Json(new { status = date.Date > DateTime.Today ? "Received" : "Processed" });
+            return Reply(new { status = date.Date > DateTime.Today ? "Received" : "Processed" });
         });
         Route(api, "GET", "registrations", (c, _) =>
         {
             var license = s.Client(c, Query(c, "license"));
             var after = Guid.TryParse(Query(c, "after"), out var g) ? g.ToString("D") : throw Invalid("after is not a Guid");
-            return Results.Json(s.Registrations.Where(r => r.License == license && string.CompareOrdinal(r.RegistrationId.ToString("D"), after) > 0)
+            return Reply(s.Registrations.Where(r => r.License == license && string.CompareOrdinal(r.RegistrationId.ToString("D"), after) > 0)
                 .OrderBy(r => r.RegistrationId.ToString("D"), StringComparer.Ordinal).Take(s.Seed.PageSize).Select(r => new
                 {
                     registrationId = r.RegistrationId, companyName = r.CompanyName, contactName = r.ContactName,
@@ -81,7 +81,7 @@ public static class EBankingServer
         Route(api, "GET", "registrations/{id}/bankaccounts", (c, _) =>
         {
             var registration = s.Registration(s.Client(c, Query(c, "license")), (string?)c.GetRouteValue("id"));
-            return Results.Json(s.Rows.Where(r => r.RegistrationId == registration.RegistrationId)
+            return Reply(s.Rows.Where(r => r.RegistrationId == registration.RegistrationId)
                 .Select(r => new { id = r.Id, bankAccountNumber = r.Iban, holderName = r.Holder, status = r.Status }));
         });
         Route(api, "POST", "registrations/block", (c, body) =>
@@ -117,7 +117,7 @@ public static class EBankingServer
                 var from = string.IsNullOrEmpty(start) ? 0 : ulong.Parse(start, NumberStyles.HexNumber);
                 var size = Int(Query(c, "blockSize"));
                 if (size < 1 || size > 1000) throw Invalid("blockSize must be 1-1000");
-                return Results.Json(s.Rows.Where(r => r.Change > from).OrderBy(r => r.Change).Take(size).Select(r => new
+                return Reply(s.Rows.Where(r => r.Change > from).OrderBy(r => r.Change).Take(size).Select(r => new
                 {
                     id = r.Id, changeNumber = r.Change.ToString("X16"), license = r.License, registrationId = r.RegistrationId,
                     bankAccountNumber = r.Iban, status = r.Status
@@ -131,7 +131,7 @@ public static class EBankingServer
             var subject = cert.GetNameInfo(X509NameType.SimpleName, false);
             if (!s.Issued(cert) || subject != s.Seed.BackOfficeSubject && !s.Licenses.ContainsKey(subject)) throw Denied("certificate not accepted");
             var account = Iban((string?)c.GetRouteValue("account"));
-            return Results.Json(s.Rows.Where(r => r.Iban == account && (subject == s.Seed.BackOfficeSubject || r.License == subject)).Select(r => new
+            return Reply(s.Rows.Where(r => r.Iban == account && (subject == s.Seed.BackOfficeSubject || r.License == subject)).Select(r => new
             {
                 bankAccountNumber = r.Iban, holderName = r.Holder, bic = r.Bic, license = r.License, registrationId = r.RegistrationId, status = r.Status
             }));
@@ -152,6 +152,10 @@ public static class EBankingServer
             }
         });
 
+    /// <summary>The reply is serialised at once, while the state is locked.</summary>
+    private static IResult Reply(object value, int statusCode = 200) =>
+        Results.Text(JsonSerializer.Serialize(value, Web), "application/json", statusCode: statusCode);
+
     private static object Dto(Tx t) => new
     {
         transactionIdentifier = new { year = t.Year, number = t.Number, accountNumber = t.Account }, bookingDate = t.BookingDate, valueDate = t.ValueDate,
@@ -164,7 +168,7 @@ public static class EBankingServer
     {
         try
         {
-            return JsonSerializer.Deserialize<T>(body, Json) ?? throw Invalid("no body");
+            return JsonSerializer.Deserialize<T>(body, Web) ?? throw Invalid("no body");
         }
         catch (JsonException e)
         {
@@ -333,7 +337,7 @@ public static class EBankingServer
             if (failures.Count > 0) throw new Refusal(422, "BankOrderValidation", string.Join("; ", failures));
             foreach (var batch in batches)
                 Batches[(license, batch.BatchIdentifier!)] = (debit ? batch.CollectionDate : batch.ExecutionDate) ?? DateTime.MinValue;
-            return Results.Json(new { batchIdentifiers = batches.Select(b => b.BatchIdentifier) }, statusCode: 202);
+            return Reply(new { batchIdentifiers = batches.Select(b => b.BatchIdentifier) }, statusCode: 202);
         }
 
         public IResult PreRegister(HttpContext c, PreRegistration request)
@@ -367,7 +371,7 @@ public static class EBankingServer
             var newId = Guid.NewGuid();
             PreRegistrations[newId] = (license!, iban);
             Rows.Add(new Row(Guid.NewGuid(), license!, newId, iban, request.CompanyName!, null) { Change = ++LastChange, Status = "PreRegistered" });
-            return Results.Json(new { id = newId }, statusCode: 201);
+            return Reply(new { id = newId }, statusCode: 201);
         }
 
         /// <summary>Begin, add to and end (apply) an update of licences or shared installations.</summary>
@@ -378,7 +382,7 @@ public static class EBankingServer
                 Contact(c);
                 var id = Guid.NewGuid();
                 Updates[id] = new Update(service + "/" + kind);
-                return Results.Json(new { updateId = id }, statusCode: 201);
+                return Reply(new { updateId = id }, statusCode: 201);
             });
             Update Open(HttpContext c)
             {
