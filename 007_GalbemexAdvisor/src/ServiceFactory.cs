@@ -157,8 +157,7 @@ namespace Galbemex.Advisor
         }
 
         /// <summary>
-        /// Validates the server certificate against its chain, and messages are signed but not
-        /// encrypted at contract level.
+        /// Validates the server certificate against its chain.
         /// </summary>
         [SuppressMessage("Microsoft.Reliability", "CA2000:Dispose objects before losing scope", Justification = "The factory is closed when the channel is closed.")]
         private ChannelFactory<T> BuildChannelFactory<T>(string serviceName, Uri address)
@@ -170,7 +169,7 @@ namespace Galbemex.Advisor
             // name from the certificate.
             if (!string.IsNullOrEmpty(Galbemex.Advisor.Properties.Settings.Default.DnsIdentity))
             {
-                dnsIdentity = EndpointIdentity.CreateDnsIdentity(Galbemex.Advisor.Properties.Settings.Default.DnsIdentity);
+                dnsIdentity = new DnsEndpointIdentity(Galbemex.Advisor.Properties.Settings.Default.DnsIdentity);
             }
 
             var endpointAddress = new EndpointAddress(address, dnsIdentity, new AddressHeader[0]);
@@ -178,7 +177,6 @@ namespace Galbemex.Advisor
             var factory = new ChannelFactory<T>(binding, endpointAddress);
 
             factory.Credentials.ServiceCertificate.Authentication.CertificateValidationMode = X509CertificateValidationMode.ChainTrust;
-            factory.Endpoint.Contract.ProtectionLevel = ProtectionLevel.Sign;
             
             return factory;
         }

@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using Castle.Core.Interceptor;
+using Castle.DynamicProxy;
 
 namespace Galbemex.Advisor
 {

@@ -57,6 +57,15 @@ namespace Galbemex.Advisor.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Advisor service returned status {0}: {1}.
+        /// </summary>
+        internal static string ErrorStatusMessage {
+            get {
+                return ResourceManager.GetString("ErrorStatusMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to You need to specify a first name when creating a contact.
         /// </summary>
         internal static string ExceptionContactFirstNameRequired {
