@@ -200,6 +200,9 @@ namespace Galbemex.Advisor
             // buffered mode, so the two settings must match.
             binding.MaxReceivedMessageSize = connectionSettings.MaxReceivedMessageSize;
             binding.MaxBufferSize = connectionSettings.MaxBufferSize;
+            binding.UseDefaultWebProxy = connectionSettings.UseDefaultWebProxy;
+            binding.ProxyAddress = connectionSettings.ProxyAddress;
+            binding.BypassProxyOnLocal = connectionSettings.BypassProxyOnLocal;
         }
 
         private static T CreateChannelProxy<T>(T communicationChannel)

@@ -281,8 +281,8 @@ namespace Galbemex.Advisor.AVWin
             }
 
             object propertyValue = propertyInfo.GetValue(obj, null);
-            // A property whose value is null throws here rather than returning an empty string.
-            return propertyValue.ToString();
+            // A property whose value is null gives an empty string.
+            return propertyValue == null ? string.Empty : propertyValue.ToString();
         }
 
         /// <summary>
