@@ -1,7 +1,13 @@
 using System.Collections;
+using System.Net;
 using Galbemex.Advisor;
+using Galbemex.Advisor.Authentication;
+using Galbemex.Advisor.DataEntities;
+using Galbemex.Advisor.Exceptions;
 using Galbemex.Advisor.AVWin;
 using Galbemex.Advisor.ImportService;
+using AdvisorException = Galbemex.Advisor.AdvisorException;
+using ErrorData = Galbemex.Advisor.AVWin.ErrorData;
 using Invoice = Galbemex.Advisor.InvoiceBasisService.Invoice;
 
 namespace Backend.Tests;
@@ -165,5 +171,112 @@ public class AdvisorTests
 
         var (denied, _) = Job(service.BeginGetInvoiceBasis(Settings(), "bert", CompanyId, key, "advisor", false, 0), () => service.IsCompleted, service.EndGetInvoiceBasis);
         Assert.Equal(ErrorNumber.AdvisorError, denied.ErrorNumber);
+    }
+
+    // REST side: the identity server and the online API.
+    private const string Callback = "https://127.0.0.1/avwin/callback";
+    private static string Identity(string endpoint) => StandIns.Https + "/advisor-identity/connect/" + endpoint;
+
+    /// <summary>The browser's part: signs in on the authorize form and gives the redirect's URL (or null).</summary>
+    private static string Authorize(string user, string password)
+    {
+        var url = new AuthorizeRequestBuilder().GetAuthorizeUrl(Identity("authorize"), "avwin", "code", "openid email", Callback, "s1", "n1");
+        using var browser = new System.Net.Http.HttpClient(new System.Net.Http.HttpClientHandler { AllowAutoRedirect = false });
+        var reply = browser.PostAsync(url, new System.Net.Http.FormUrlEncodedContent(new Dictionary<string, string> { ["username"] = user, ["password"] = password })).Result;
+        return reply.Headers.Location?.ToString();
+    }
+
+    private static TokenResponseDto Tokens(string code, string secret = "avwin-secret") =>
+        new AuthenticationProcess().GetAccessToken(new AdvisorAccessTokenRequest("avwin", secret, code, Callback, Identity("token"))).Result;
+
+    private static AdvisorClient Client(string baseAddress = null) => new AdvisorClientFactory(new AdvisorSetting
+    {
+        BaseAddress = baseAddress ?? StandIns.Https + "/advisor/", AuthorizationAddress = Identity(""), AdvisorRequestTimeout = TimeSpan.FromSeconds(30),
+    }).Create();
+
+    private static string AccessToken() => Tokens(new AuthorizeResponseBuilder().ParseResponse(Authorize("anna", "Secret-1")).Code).AccessToken;
+
+    [Fact]
+    public void ApiExampleScript_GetsTokens_ReadsUserInfoAndCustomers_AndPostsACustomer()
+    {
+        var script = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "../../../../../host/examples/advisor-api.avs"))
+            .Replace("https://127.0.0.1:8443", "{https}").Replace("2001", "2901");
+        var (exitCode, output) = StandIns.RunHost(script);
+        Assert.True(exitCode == 0, output);
+        Assert.Contains("anna@accounting.example\nnonce-1\nFalse\n", output.Replace("\r", ""));
+        Assert.Contains("CustomerName = Anna Accounting BV", output);
+        Assert.Contains("Company", output);
+    }
+
+    [Fact]
+    public void OAuth_RefusesWrongUsersCodesSecretsAndReplacedTokens()
+    {
+        Assert.Null(Authorize("anna", "wrong"));
+        var authorized = new AuthorizeResponseBuilder().ParseResponse(Authorize("bert", "Secret-2"));
+        Assert.Equal(("s1", false), (authorized.State, authorized.IsError));
+        Assert.Equal("invalid_client", Tokens(authorized.Code, "bad").Error);
+        var tokens = Tokens(authorized.Code);
+        Assert.Equal(("bert@bookkeeping.example", "n1", 3600L), (tokens.Email, tokens.Nonce, tokens.ExpiresIn));
+        Assert.Equal("invalid_grant", Tokens(authorized.Code).Error);
+
+        var process = new AuthenticationProcess();
+        var refreshed = process.RefreshToken(new AdvisorRefreshTokenRequest("avwin", "avwin-secret", Identity("token"), tokens.RefreshToken)).Result;
+        Assert.False(refreshed.IsError);
+        Assert.Equal("invalid_grant", process.RefreshToken(new AdvisorRefreshTokenRequest("avwin", "avwin-secret", Identity("token"), tokens.RefreshToken)).Result.Error);
+        Assert.True(process.GetUserInfo(new UserInfoRequest(Identity("userinfo"), tokens.AccessToken)).Result.IsError);
+        var user = process.GetUserInfo(new UserInfoRequest(Identity("userinfo"), refreshed.AccessToken)).Result;
+        Assert.Equal(("Bert Bakker", "Bert Bookkeeping"), (user.Name, user.CustomerName));
+        var ex = Assert.Throws<AdvisorException>(() => Client().GetAllOffices(new AdvisorRequestBase(tokens.AccessToken)).GetAwaiter().GetResult());
+        Assert.Equal("No access to Advisor API.", ex.Message);
+    }
+
+    [Fact]
+    public void Api_ReadsListsAndFiltersAndPagesCustomersAndInvoiceBases()
+    {
+        var token = AccessToken();
+        var client = Client();
+        var employees = client.GetAllEmployees(new AdvisorRequestBase(token)).Result;
+        Assert.Equal("Anna Accounting BV", employees[0].Office.LegalEntity.Name);
+        Assert.Equal(3, client.GetAllCustomerTypes(new AdvisorRequestBase(token)).Result.Count);
+        Assert.Equal(3, client.GetVatPeriods(new AdvisorRequestBase(token)).Result[1].Value);
+        Assert.Equal(2, client.GetLegalEntities(new AdvisorRequestBase(token)).Result.Count);
+
+        var batch = client.GetCustomers(new CustomersRequest(token) { PageSize = 2, Page = 2, Filters = "100" }).Result;
+        Assert.Equal((3, 2, 2, 2), (batch.TotalCount, batch.CurrentPage, batch.PageSize, batch.TotalPages));
+        Assert.Null(batch.NextPageLink);
+        Assert.Contains("page=1", batch.PreviousPageLink);
+        Assert.Equal(0, batch.Customers.Single().CreditLimit);
+        batch = client.GetCustomers(new CustomersRequest(token) { ShowInactive = true, IncludeInternalCustomers = true, OfficeId = "0f000000-0000-4000-8000-000000000001", Filters = "10" }).Result;
+        Assert.Equal(new[] { "1001", "1003", "1004" }, batch.Customers.Select(c => c.Number));
+
+        var bases = client.GetInvoiceBasis(new InvoiceBasisRequest(token) { LegalEntityId = "1e000000-0000-4000-8000-000000000001" }).Result;
+        Assert.Equal(new[] { 382.0, 286.5 }, bases.InvoiceBases.Select(b => b.Amount));
+        Assert.Equal("Bakkerij De Molen", bases.InvoiceBases[0].Customer.Name);
+        Assert.Equal(2, bases.TotalCount);
+    }
+
+    [Fact]
+    public void Api_PostsValidContactsAndCustomers_AndRefusesInvalidOnes()
+    {
+        var offline = Client("https://127.0.0.1:1/");
+        Assert.IsType<AdvisorValidationException>(Record.Exception(() => { offline.PostContact(new PostContactRequest("t", new ContactUpdateDto { FirstName = "Piet" })); }));
+        var customer = new CustomerUpdateDto { IsActive = true, Name = "Visser", Number = "2950", CustomerTypeId = "c7000000-0000-4000-8000-000000000001", ResponsibleEmployeeId = "e0000000-0000-4000-8000-000000000002" };
+        Assert.IsType<AdvisorValidationException>(Record.Exception(() => { offline.PostCustomer(new PostCustomerRequest("t", customer)); }));
+
+        var token = AccessToken();
+        var contact = Client().PostContact(new PostContactRequest(token, new ContactUpdateDto { FirstName = "Piet", LastName = "Visser", Email = "piet@visser.example" })).Result;
+        Assert.NotEqual(Guid.Empty, contact.Id);
+        customer.ContactId = contact.Id.ToString();
+        customer.FinancialYears.Add(new FinancialYearDto { StartDate = "2027-01-01", EndDate = "2027-12-31" });
+        var created = Client().PostCustomer(new PostCustomerRequest(token, customer)).Result;
+        Assert.Equal((Guid.Parse(customer.Id), "Company", "Piet"), (created.Id, created.CustomerType.Name, created.Contacts.Single().Contact.FirstName));
+        var ex = Assert.Throws<AdvisorException>(() => Client().PostCustomer(new PostCustomerRequest(token, new CustomerUpdateDto
+        {
+            Name = "Again", Number = "2950", CustomerTypeId = "c7000000-0000-4000-8000-0000000000ff", ResponsibleEmployeeId = "x", FinancialYears = { new FinancialYearDto { StartDate = "2027-12-31", EndDate = "2027-01-01" } },
+        })).GetAwaiter().GetResult());
+        Assert.Equal(4, ex.Message.Split(Environment.NewLine).Length);
+        Assert.Contains("number 2950 exists", ex.Message);
+        var officeCustomers = Client().GetCustomers(new CustomersRequest(token) { OfficeId = "0f000000-0000-4000-8000-000000000002", Filters = "Visser" }).Result;
+        Assert.Equal("2950", officeCustomers.Customers.Single().Number);
     }
 }
