@@ -1,3 +1,4 @@
+#nullable disable
 using System.Collections;
 using System.Net;
 using Galbemex.Advisor;
@@ -209,7 +210,7 @@ public class AdvisorTests
     }
 
     [Fact]
-    public void OAuth_RefusesWrongUsersCodesSecretsAndReplacedTokens()
+    public async Task OAuth_RefusesWrongUsersCodesSecretsAndReplacedTokens()
     {
         Assert.Null(Authorize("anna", "wrong"));
         var authorized = new AuthorizeResponseBuilder().ParseResponse(Authorize("bert", "Secret-2"));
@@ -220,43 +221,43 @@ public class AdvisorTests
         Assert.Equal("invalid_grant", Tokens(authorized.Code).Error);
 
         var process = new AuthenticationProcess();
-        var refreshed = process.RefreshToken(new AdvisorRefreshTokenRequest("avwin", "avwin-secret", Identity("token"), tokens.RefreshToken)).Result;
+        var refreshed = await process.RefreshToken(new AdvisorRefreshTokenRequest("avwin", "avwin-secret", Identity("token"), tokens.RefreshToken));
         Assert.False(refreshed.IsError);
-        Assert.Equal("invalid_grant", process.RefreshToken(new AdvisorRefreshTokenRequest("avwin", "avwin-secret", Identity("token"), tokens.RefreshToken)).Result.Error);
-        Assert.True(process.GetUserInfo(new UserInfoRequest(Identity("userinfo"), tokens.AccessToken)).Result.IsError);
-        var user = process.GetUserInfo(new UserInfoRequest(Identity("userinfo"), refreshed.AccessToken)).Result;
+        Assert.Equal("invalid_grant", (await process.RefreshToken(new AdvisorRefreshTokenRequest("avwin", "avwin-secret", Identity("token"), tokens.RefreshToken))).Error);
+        Assert.True((await process.GetUserInfo(new UserInfoRequest(Identity("userinfo"), tokens.AccessToken))).IsError);
+        var user = await process.GetUserInfo(new UserInfoRequest(Identity("userinfo"), refreshed.AccessToken));
         Assert.Equal(("Bert Bakker", "Bert Bookkeeping"), (user.Name, user.CustomerName));
-        var ex = Assert.Throws<AdvisorException>(() => Client().GetAllOffices(new AdvisorRequestBase(tokens.AccessToken)).GetAwaiter().GetResult());
+        var ex = await Assert.ThrowsAsync<AdvisorException>(() => Client().GetAllOffices(new AdvisorRequestBase(tokens.AccessToken)));
         Assert.Equal("No access to Advisor API.", ex.Message);
     }
 
     [Fact]
-    public void Api_ReadsListsAndFiltersAndPagesCustomersAndInvoiceBases()
+    public async Task Api_ReadsListsAndFiltersAndPagesCustomersAndInvoiceBases()
     {
         var token = AccessToken();
         var client = Client();
-        var employees = client.GetAllEmployees(new AdvisorRequestBase(token)).Result;
+        var employees = await client.GetAllEmployees(new AdvisorRequestBase(token));
         Assert.Equal("Anna Accounting BV", employees[0].Office.LegalEntity.Name);
-        Assert.Equal(3, client.GetAllCustomerTypes(new AdvisorRequestBase(token)).Result.Count);
-        Assert.Equal(3, client.GetVatPeriods(new AdvisorRequestBase(token)).Result[1].Value);
-        Assert.Equal(2, client.GetLegalEntities(new AdvisorRequestBase(token)).Result.Count);
+        Assert.Equal(3, (await client.GetAllCustomerTypes(new AdvisorRequestBase(token))).Count);
+        Assert.Equal(3, (await client.GetVatPeriods(new AdvisorRequestBase(token)))[1].Value);
+        Assert.Equal(2, (await client.GetLegalEntities(new AdvisorRequestBase(token))).Count);
 
-        var batch = client.GetCustomers(new CustomersRequest(token) { PageSize = 2, Page = 2, Filters = "100" }).Result;
+        var batch = await client.GetCustomers(new CustomersRequest(token) { PageSize = 2, Page = 2, Filters = "100" });
         Assert.Equal((3, 2, 2, 2), (batch.TotalCount, batch.CurrentPage, batch.PageSize, batch.TotalPages));
         Assert.Null(batch.NextPageLink);
         Assert.Contains("page=1", batch.PreviousPageLink);
         Assert.Equal(0, batch.Customers.Single().CreditLimit);
-        batch = client.GetCustomers(new CustomersRequest(token) { ShowInactive = true, IncludeInternalCustomers = true, OfficeId = "0f000000-0000-4000-8000-000000000001", Filters = "10" }).Result;
+        batch = await client.GetCustomers(new CustomersRequest(token) { ShowInactive = true, IncludeInternalCustomers = true, OfficeId = "0f000000-0000-4000-8000-000000000001", Filters = "10" });
         Assert.Equal(new[] { "1001", "1003", "1004" }, batch.Customers.Select(c => c.Number));
 
-        var bases = client.GetInvoiceBasis(new InvoiceBasisRequest(token) { LegalEntityId = "1e000000-0000-4000-8000-000000000001" }).Result;
+        var bases = await client.GetInvoiceBasis(new InvoiceBasisRequest(token) { LegalEntityId = "1e000000-0000-4000-8000-000000000001" });
         Assert.Equal(new[] { 382.0, 286.5 }, bases.InvoiceBases.Select(b => b.Amount));
         Assert.Equal("Bakkerij De Molen", bases.InvoiceBases[0].Customer.Name);
         Assert.Equal(2, bases.TotalCount);
     }
 
     [Fact]
-    public void Api_PostsValidContactsAndCustomers_AndRefusesInvalidOnes()
+    public async Task Api_PostsValidContactsAndCustomers_AndRefusesInvalidOnes()
     {
         var offline = Client("https://127.0.0.1:1/");
         Assert.IsType<AdvisorValidationException>(Record.Exception(() => { offline.PostContact(new PostContactRequest("t", new ContactUpdateDto { FirstName = "Piet" })); }));
@@ -264,19 +265,19 @@ public class AdvisorTests
         Assert.IsType<AdvisorValidationException>(Record.Exception(() => { offline.PostCustomer(new PostCustomerRequest("t", customer)); }));
 
         var token = AccessToken();
-        var contact = Client().PostContact(new PostContactRequest(token, new ContactUpdateDto { FirstName = "Piet", LastName = "Visser", Email = "piet@visser.example" })).Result;
+        var contact = await Client().PostContact(new PostContactRequest(token, new ContactUpdateDto { FirstName = "Piet", LastName = "Visser", Email = "piet@visser.example" }));
         Assert.NotEqual(Guid.Empty, contact.Id);
         customer.ContactId = contact.Id.ToString();
         customer.FinancialYears.Add(new FinancialYearDto { StartDate = "2027-01-01", EndDate = "2027-12-31" });
-        var created = Client().PostCustomer(new PostCustomerRequest(token, customer)).Result;
+        var created = await Client().PostCustomer(new PostCustomerRequest(token, customer));
         Assert.Equal((Guid.Parse(customer.Id), "Company", "Piet"), (created.Id, created.CustomerType.Name, created.Contacts.Single().Contact.FirstName));
-        var ex = Assert.Throws<AdvisorException>(() => Client().PostCustomer(new PostCustomerRequest(token, new CustomerUpdateDto
+        var ex = await Assert.ThrowsAsync<AdvisorException>(() => Client().PostCustomer(new PostCustomerRequest(token, new CustomerUpdateDto
         {
             Name = "Again", Number = "2950", CustomerTypeId = "c7000000-0000-4000-8000-0000000000ff", ResponsibleEmployeeId = "x", FinancialYears = { new FinancialYearDto { StartDate = "2027-12-31", EndDate = "2027-01-01" } },
-        })).GetAwaiter().GetResult());
+        })));
         Assert.Equal(4, ex.Message.Split(Environment.NewLine).Length);
         Assert.Contains("number 2950 exists", ex.Message);
-        var officeCustomers = Client().GetCustomers(new CustomersRequest(token) { OfficeId = "0f000000-0000-4000-8000-000000000002", Filters = "Visser" }).Result;
+        var officeCustomers = await Client().GetCustomers(new CustomersRequest(token) { OfficeId = "0f000000-0000-4000-8000-000000000002", Filters = "Visser" });
         Assert.Equal("2950", officeCustomers.Customers.Single().Number);
     }
 }
