@@ -42,6 +42,7 @@ print batch.NextPageLink
 call batch.Customers.get_Item 0 -> first
 print first.Name
 
+# Customer numbers are unique: a second run against the same stand-ins is refused (400).
 new customer Galbemex.Advisor.DataEntities.CustomerUpdateDto
 set customer.Name "Kaasboer Visser"
 set customer.Number 2001
