@@ -13,9 +13,9 @@ namespace Galbemex.pririVo.AVWin
                 throw new ArgumentNullException(nameof(connectionSettings));
             }
 
-            this.RequestTokenEndpoint = new Uri(connectionSettings.BaseAddress, "/api/requesttoken").ToString();
-            this.AccessTokenEndpoint = new Uri(connectionSettings.BaseAddress, "/api/accesstoken").ToString();
-            this.AccessResourceEndpoint = new Uri(connectionSettings.BaseAddress, "/api/accessresource").ToString();
+            this.RequestTokenEndpoint = new Uri(connectionSettings.BaseAddress, "api/requesttoken").ToString();
+            this.AccessTokenEndpoint = new Uri(connectionSettings.BaseAddress, "api/accesstoken").ToString();
+            this.AccessResourceEndpoint = new Uri(connectionSettings.BaseAddress, "api/accessresource").ToString();
             this.Realm = connectionSettings.Realm;
             this.Verifier = connectionSettings.Verifier;
         }

@@ -1,0 +1,42 @@
+using System;
+using System.Xml.Serialization;
+
+namespace EConnectApi.Definitions
+{
+    /// <summary>
+    /// The fields every inbox and outbox document carries, one element per property.
+    /// </summary>
+    public class DocumentBase
+    {
+        public String ConsignmentId { get; set; }
+        public String ConsignmentName { get; set; }
+        public DateTime? CreatedDateTime { get; set; }
+        public String DocumentId { get; set; }
+        public String DocumentViewerId { get; set; }
+        public String DocumentViewerName { get; set; }
+        public String ExternalId { get; set; }
+        public Boolean? IsRead { get; set; }
+        public Int32? IsTask { get; set; }
+        public String LatestStatus { get; set; }
+        public String LatestStatusCode { get; set; }
+        public String LatestStatusInfo { get; set; }
+        public String PossibleStatuses { get; set; }
+        public String ReceiverEntityId { get; set; }
+        public String ReceiverEntityName { get; set; }
+        public String Rowkey { get; set; }
+        public String SenderAccountId { get; set; }
+        public String SenderAccountName { get; set; }
+        public String SenderEntityId { get; set; }
+        public String SenderEntityName { get; set; }
+        public String SenderUserId { get; set; }
+        public String SenderUserName { get; set; }
+        public String StandardTemplateId { get; set; }
+        public String StandardTemplateName { get; set; }
+        public String Subject { get; set; }
+        public String Type { get; set; }
+        public String MasterTemplateId { get; set; }
+        public String MasterTemplateName { get; set; }
+        public String TemplateSchemaId { get; set; }
+        public String TrackingMessage { get; set; }
+    }
+}
