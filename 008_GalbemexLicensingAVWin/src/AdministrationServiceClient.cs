@@ -207,8 +207,8 @@ namespace Galbemex.Licensing.AVWin
         {
           if (_customersRequestTask.Result.@return != null)
           {
-            // Only a null @return is guarded; a null customers array inside it would throw here.
-            foreach (customerDto customer in _customersRequestTask.Result.@return.customers)
+            // No match leaves customers null (an empty array is not sent), which reads as no customer.
+            foreach (customerDto customer in _customersRequestTask.Result.@return.customers ?? new customerDto[0])
             {
               response.Add(new ResultData(customer));
             }
