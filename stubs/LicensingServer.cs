@@ -68,7 +68,7 @@ public static class LicensingServer
             }
             reply ??= new XElement(XName.Get(operation + "Response", body.Name.NamespaceName));
         }
-        catch (Exception ex) when (ex is SoapFault or System.Xml.XmlException or FormatException)
+        catch (Exception ex) when (ex is SoapFault or System.Xml.XmlException or FormatException or OverflowException)
         {
             var fault = ex as SoapFault;
             context.Response.StatusCode = 500;
