@@ -139,9 +139,27 @@ namespace DraneTia.Shared.Service
         }
 
         // A Task-based operation fails in its task: its exception goes through the resolver too.
-        if (invocation.ReturnValue is Task task && invocation.Method.ReturnType.IsGenericType)
+        if (invocation.ReturnValue is Task task)
         {
-          invocation.ReturnValue = ResolveTask((dynamic)task);
+          invocation.ReturnValue = invocation.Method.ReturnType.IsGenericType ? ResolveTask((dynamic)task) : ResolveTask(task);
+        }
+      }
+
+      private async Task ResolveTask(Task task)
+      {
+        try
+        {
+          await task.ConfigureAwait(false);
+        }
+        catch (Exception ex)
+        {
+          Exception resolved = _resolver.Resolve(ex);
+          if (resolved == ex)
+          {
+            throw;
+          }
+
+          throw resolved;
         }
       }
 
