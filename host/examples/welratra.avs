@@ -6,18 +6,18 @@ new c DraneTia.WelraTra.WelraTraClient https://127.0.0.1:8443/welratra/accorderi
 static System.IO.File.ReadAllText host/examples/welratra-avxbrl.xml -> x
 call c.SendDocument $x
 # WaitForFinished sleeps and answers False until the portal has answered, then True.
-call c.WaitForFinished 2000
-call c.WaitForFinished 2000
-call c.WaitForFinished 2000
+call c.WaitForFinished 3000
+call c.WaitForFinished 3000
+call c.WaitForFinished 3000
 print c.LastAccordanceStatusDescription
 # The client approves the document on the portal.
 new web System.Net.Http.HttpClient
 call web.PostAsync https://127.0.0.1:8443/welratra/portal/kantoor1/JR-2025-0001/approve null -> r
 print r.StatusCode
 call c.ReceiveMessage JR-2025-0001
-call c.WaitForFinished 2000
-call c.WaitForFinished 2000
-call c.WaitForFinished 2000
+call c.WaitForFinished 3000
+call c.WaitForFinished 3000
+call c.WaitForFinished 3000
 print c.LastAccordanceStatusCode
 print c.LastAccordanceStatusDescription
 print c.PortalDeliveryState
