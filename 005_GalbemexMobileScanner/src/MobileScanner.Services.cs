@@ -244,13 +244,13 @@ namespace Galbemex.MobileScanner {
     /// <summary>
     /// Wcf service interceptor.
     /// </summary>
-    internal sealed class WcfServiceInterceptor : Castle.Core.Interceptor.IInterceptor {
+    internal sealed class WcfServiceInterceptor : Castle.DynamicProxy.IInterceptor {
 
         /// <summary>
         /// Intercepts calls to the wcf service.
         /// </summary>
         /// <param name="invocation">An invocation object containing data about the call.</param>
-        public void Intercept(Castle.Core.Interceptor.IInvocation invocation) {
+        public void Intercept(Castle.DynamicProxy.IInvocation invocation) {
             if (invocation == null) {
                 throw new ArgumentNullException("invocation");
             }
@@ -259,8 +259,8 @@ namespace Galbemex.MobileScanner {
                 // When the invocation's target is the proxy itself, it is switched to the wrapped
                 // channel so that Proceed reaches the channel rather than the proxy.
                 if (invocation.InvocationTarget == invocation.Proxy) {
-                    Object target = (invocation.Proxy as Castle.Core.Interceptor.IProxyTargetAccessor).DynProxyGetTarget();
-                    (invocation as Castle.Core.Interceptor.IChangeProxyTarget).ChangeInvocationTarget(target);
+                    Object target = (invocation.Proxy as Castle.DynamicProxy.IProxyTargetAccessor).DynProxyGetTarget();
+                    (invocation as Castle.DynamicProxy.IChangeProxyTarget).ChangeInvocationTarget(target);
                 }
 
                 try {

@@ -28,7 +28,7 @@ namespace Galbemex.MobileScanner.AVWin
             );
         }
 
-        public override void HandleError(ErrorData errorData, Exception ex)
+        public override void HandleError(DraneTia.AVWin.Shared.ComInterop.ErrorData errorData, Exception ex)
         {
             if (errorData == null) throw new ArgumentNullException("errorData");
             if (ex == null) throw new ArgumentNullException("ex");
