@@ -9,19 +9,19 @@ call svc.LogOn $as anna anna-secret $auths -> err
 print err
 call auths.get_Item 0 -> auth
 new companies System.Collections.ArrayList
-call svc.GetCompanies $as $auth $companies
+call svc.GetCompanies $as $auth $companies -> err
 print companies
 new csb Galbemex.MobileScanner.AVWin.ConnectionSettingsBuilder
 call csb.SetSetting BaseAddress https://127.0.0.1:8443/mobilescanner/photo/
 call csb.SetSetting UseDefaultWebProxy False
 call csb.BuildSettings -> cs
-# Bakkerij De Korenbloem (BAKKER): its unused photos, newest first, page 1 of 10.
-call svc.BeginGetPhotos $cs $auth a1000000-0000-4000-8000-000000000001 true 1 10
+# Bakkerij De Korenbloem (BAKKER): its unused photos, newest first, page 1 of size 10.
+call svc.BeginGetPhotos $cs $auth a1000000-0000-4000-8000-000000000001 true 1 10 -> err
 wait svc.IsCompleted
 new photos System.Collections.ArrayList
-call svc.EndGetPhotos $photos
+call svc.EndGetPhotos $photos -> err
 print photos
-call svc.BeginGetPhoto $cs $auth a1000000-0000-4000-8000-000000000001 e0000000-0000-4000-8000-000000000001
+call svc.BeginGetPhoto $cs $auth a1000000-0000-4000-8000-000000000001 e0000000-0000-4000-8000-000000000001 -> err
 wait svc.IsCompleted
 call svc.EndGetPhoto mobilescanner-photo.png -> err
 print err
