@@ -237,7 +237,7 @@ public class MobileScannerTests
         string path = Path.GetTempFileName();
         try
         {
-            var script = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "../../../../../host/examples/mobilescanner.avs"))
+            var script = File.ReadAllText(Path.Combine(Repo.Root, "host/examples/mobilescanner.avs"))
                 .Replace("https://127.0.0.1:8443", "{https}").Replace("mobilescanner-photo.png", path);
             var (exitCode, output) = StandIns.RunHost(script);
             Assert.True(exitCode == 0, output);
