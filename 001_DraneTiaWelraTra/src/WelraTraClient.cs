@@ -317,7 +317,7 @@ namespace DraneTia.WelraTra
             LastAccordanceStatusCode = accStatusResponse.status.status_id;
             // This assumes that status and status_description are present in the first entry. If
             // either is missing, a NullReferenceException goes up to the task handler.
-            LastAccordanceStatusDescription = Describe(accStatusResponse.status.status_description);
+            LastAccordanceStatusDescription = accStatusResponse.status.status_description.ToString();
 
             // The comparison is ordinal, so "08" or text with spaces does not count as success.
             if (accStatusResponse.status.status_id != this._getAccordanceStatusSuccessId)
@@ -339,16 +339,6 @@ namespace DraneTia.WelraTra
                 LastException = ex;
                 return null;
             }
-        }
-
-        /// <summary>
-        /// The portal's text of a status, which is the XmlEnum name where the identifier differs.
-        /// </summary>
-        private static string Describe(WelraTraService.status_descriptionType description)
-        {
-            var field = typeof(WelraTraService.status_descriptionType).GetField(description.ToString());
-            var xmlEnum = (System.Xml.Serialization.XmlEnumAttribute)Attribute.GetCustomAttribute(field, typeof(System.Xml.Serialization.XmlEnumAttribute));
-            return xmlEnum != null ? xmlEnum.Name : description.ToString();
         }
 
         private void ResetLastStatusProperties()
@@ -394,7 +384,7 @@ namespace DraneTia.WelraTra
                         if (response.send_documents_response.clients_with_documents.Count() > 0 &&
                             response.send_documents_response.clients_with_documents[0].documents_statusses.Count() > 0)
                         {
-                            LastAccordanceStatusDescription = Describe(response.send_documents_response.clients_with_documents[0].documents_statusses[0].status.status_description);
+                            LastAccordanceStatusDescription = response.send_documents_response.clients_with_documents[0].documents_statusses[0].status.status_description.ToString();
                         }
                     });
                 }

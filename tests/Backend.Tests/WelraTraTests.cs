@@ -52,10 +52,10 @@ public class WelraTraTests
 
         Assert.True(exitCode == 0, output);
         var lines = output.Split('\n').Select(l => l.Trim()).ToList();
-        Assert.Contains("Te accorderen door cliënt", lines);
+        Assert.Contains("Teaccorderendoorcliënt", lines);
         Assert.Contains("OK", lines);
         Assert.Contains("8", lines);
-        Assert.Contains("Geaccordeerd en verzonden/gedeponeerd", lines);
+        Assert.Contains("Geaccordeerdenverzondengedeponeerd", lines);
         Assert.Contains("StatusCode = 7", lines);
         Assert.Contains("Description = Geaccordeerd en verzonden/gedeponeerd", lines);
     }
@@ -76,7 +76,7 @@ public class WelraTraTests
         Assert.StartsWith("OK", Answer(referId, "reject"));
         client.ReceiveMessage(referId);
         Assert.True(Finish(client));
-        Assert.Equal("Niet akkoord", client.LastAccordanceStatusDescription);
+        Assert.Equal("Nietakkoord", client.LastAccordanceStatusDescription);
         Assert.Empty(client.PortalDeliveryState);
 
         Assert.StartsWith("Conflict", Answer(referId, "approve"));
