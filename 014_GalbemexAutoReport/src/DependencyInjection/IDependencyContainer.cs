@@ -1,7 +1,7 @@
 namespace DraneTia.Shared.Utility.DependencyInjection
 {
     /// <summary>
-    /// A container a locator may ask after its own registry.
+    /// A child container of a locator; no member is used.
     /// </summary>
     public interface IDependencyContainer
     {

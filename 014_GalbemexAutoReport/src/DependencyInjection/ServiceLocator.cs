@@ -1,7 +1,6 @@
 namespace DraneTia.Shared.Utility.DependencyInjection
 {
     using System;
-    using System.Collections.Generic;
     using System.Globalization;
     using System.Linq;
     using System.Reflection;
@@ -13,7 +12,6 @@ namespace DraneTia.Shared.Utility.DependencyInjection
     public class ServiceLocator : IServiceLocator
     {
         private readonly IServiceRegistry _registry;
-        private readonly List<IDependencyContainer> _children = new List<IDependencyContainer>();
 
         public ServiceLocator( IServiceRegistry registry )
         {
@@ -58,9 +56,12 @@ namespace DraneTia.Shared.Utility.DependencyInjection
             return constructor.Invoke( arguments );
         }
 
+        /// <summary>
+        /// Not supported: a container has no members to ask, and nothing calls this.
+        /// </summary>
         public void RegisterChildContainer( IDependencyContainer child )
         {
-            _children.Add( child );
+            throw new NotSupportedException( "Child containers are not supported." );
         }
     }
 }
