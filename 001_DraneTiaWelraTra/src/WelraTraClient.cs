@@ -176,13 +176,16 @@ namespace DraneTia.WelraTra
 			}
 			catch (Exception ex)
 			{
-				// Before the async call has started, no callback will run to dispose the channel,
-				// so it is disposed here. After it has started, the callback takes care of it.
+				// Before the async call has started, no callback will run to dispose the channel or
+				// to mark the operation completed, so both happen here. After it has started, the
+				// callback takes care of them.
 				if (!asyncStarted)
 					if (channel != null)
 						channel.Dispose();
 
 				LastException = ex;
+				if (!asyncStarted)
+					_completed = true;
 				throw;
 			}
 		}
