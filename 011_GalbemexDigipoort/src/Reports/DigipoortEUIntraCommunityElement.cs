@@ -94,7 +94,6 @@ namespace Galbemex.Digipoort.Reports
                     string.Format(
                         System.Globalization.CultureInfo.CurrentCulture,
                         Properties.Resources.ExWrongValueRangeForElement,
-                        "Amount",
                         "-9999999999",
                         "9999999999",
                         "0"));

@@ -189,6 +189,7 @@ namespace Galbemex.Digipoort.Reports
                     this._root = new XElement(
                         this.NamespaceXbrli + "xbrl",
                         CreateAttribute(XNamespace.Xml, "lang", "nl"),
+                        CreateNamespaceAttribute("link", this.NamespaceLink),
                         CreateNamespaceAttribute("iso4217", this.Namespaceiso4217),
                         CreateNamespaceAttribute("xbrli", this.NamespaceXbrli),
                         CreateNamespaceAttribute("xbrldi", this.NamespaceXbrldi),

@@ -24,7 +24,7 @@ namespace Galbemex.Digipoort.Reports
 
             _report = report;
             IntraCommunityElements = new List<DigipoortEUIntraCommunityElement>();
-            // Uses local time. ConvertToXml writes it with the pattern yyyyMMddhhmm.
+            // Uses local time. ConvertToXml writes it with the pattern yyyyMMddHHmm.
             DateTimeCreation = DateTime.Now;
             // Generates a 10-character reference: "IC" plus 8 random characters. Positions 0, 3
             // and 6 of the random part are digits and the rest are uppercase letters, giving a
@@ -216,7 +216,7 @@ namespace Galbemex.Digipoort.Reports
                 var report = new XElement(_report.NamespaceBdobtuple + "IntraCommunitySuppliesServicesReport");
                 report.Add(
                     CreateTextElement(_report.NamespaceBdalg, "DateTimeCreation",
-                        DateTimeCreation.ToString("yyyyMMddhhmm", System.Globalization.CultureInfo.InvariantCulture)));
+                        DateTimeCreation.ToString("yyyyMMddHHmm", System.Globalization.CultureInfo.InvariantCulture)));
                 // CreateTextElement returns null for null or empty values, and XElement.Add
                 // ignores null. Any field left empty is therefore simply omitted from the output.
                 report.Add(CreateTextElement(_report.NamespaceNlcd, "HouseNumberAddition", HouseNumberAddition));
@@ -269,7 +269,7 @@ namespace Galbemex.Digipoort.Reports
 
                 report.Add(
                     CreateTextElement(_report.NamespaceBdalg, "DateTimeCreation",
-                        DateTimeCreation.ToString("yyyyMMddhhmm", System.Globalization.CultureInfo.InvariantCulture)));
+                        DateTimeCreation.ToString("yyyyMMddHHmm", System.Globalization.CultureInfo.InvariantCulture)));
                 report.Add(CreateTextElement(_report.NamespaceBdalg, "ContactHouseNumberAddition", HouseNumberAddition));
                 report.Add(CreateTextElement(_report.NamespaceBdalg, "ContactHouseNumberNL", HouseNumberNL));
 

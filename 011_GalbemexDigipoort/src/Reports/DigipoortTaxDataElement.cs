@@ -192,7 +192,7 @@ namespace Galbemex.Digipoort.Reports
             {
                 // Exactly one of Declarant and Advisor must be set; having both or neither is
                 // reported as one error.
-                errors.Append(Properties.Resources.ExAdvisorDeclarantExclusive);
+                errors.Append(String.Format(CultureInfo.CurrentCulture, Properties.Resources.ExAdvisorDeclarantExclusive, "Declarant, Advisor"));
             }
 
             // A null owed amount is filled in with the calculated sum, so Validate changes the
@@ -424,7 +424,7 @@ namespace Galbemex.Digipoort.Reports
         private static string RandomString(int size)
         {
             var builder = new StringBuilder();
-            var random = new Random(1024);
+            var random = new Random();
 
             for (var i = 0; i < size; i++)
             {

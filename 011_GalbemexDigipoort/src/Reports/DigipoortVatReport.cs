@@ -230,7 +230,7 @@ namespace Galbemex.Digipoort.Reports
             }
 
             // A third pass. Up to 2013 it adds xbrldi and xml:lang, which the first branch did not
-            // set. From 2020 it adds each taxonomy prefix whose namespace is not null.
+            // set. From 2018 it adds each taxonomy prefix whose namespace is not null.
             if (ReturnYear <= 2013)
             {
                 _root.Add(
@@ -238,7 +238,7 @@ namespace Galbemex.Digipoort.Reports
                     DigipoortReportElement.CreateAttribute(XNamespace.Xml, "lang", "nl")
                 );
             }
-            else if (ReturnYear >= 2020)
+            else if (ReturnYear >= 2018)
             {
                 List<XAttribute> namespaceAttributes = new List<XAttribute>();
 
