@@ -31,7 +31,7 @@ namespace Galbemex.Digipoort.DeliveryService
         /// </summary>
         private static void ValidateMessageType(DeliveryRequest deliveryRequest)
         {
-            if (deliveryRequest.MessageType == null)
+            if (string.IsNullOrEmpty(deliveryRequest.MessageType))
             {
                 throw new DigipoortException(Resources.ExceptionMessageTypeRequired);
             }

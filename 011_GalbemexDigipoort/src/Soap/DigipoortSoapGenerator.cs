@@ -67,7 +67,7 @@ namespace Galbemex.Digipoort.Soap
             AddAddressingHeader(doc, header, "To", to.ToString());
 
             var security = (XmlElement)header.AppendChild(doc.CreateElement("wsse", "Security", SecurityNamespace));
-            security.SetAttribute("mustUnderstand", SoapNamespace, "1");
+            security.Attributes.Append(CreateAttribute(doc, "s", "mustUnderstand", SoapNamespace, "1"));
             var now = DateTime.UtcNow;
             var timestamp = security.AppendChild(doc.CreateElement("wsu", "Timestamp", UtilityNamespace));
             SetId(timestamp, "TS-" + Guid.NewGuid().ToString("N"));
@@ -151,7 +151,17 @@ namespace Galbemex.Digipoort.Soap
 
         private static void SetId(XmlNode node, string id)
         {
-            ((XmlElement)node).SetAttribute("Id", UtilityNamespace, id);
+            node.Attributes.Append(CreateAttribute(node.OwnerDocument, "wsu", "Id", UtilityNamespace, id));
+        }
+
+        /// <summary>
+        /// With its prefix, so the signed form and the sent form of the element are the same.
+        /// </summary>
+        private static XmlAttribute CreateAttribute(XmlDocument doc, string prefix, string localName, string namespaceUri, string value)
+        {
+            var attribute = doc.CreateAttribute(prefix, localName, namespaceUri);
+            attribute.Value = value;
+            return attribute;
         }
 
         private static string FormatTime(DateTime time)
