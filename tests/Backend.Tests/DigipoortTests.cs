@@ -1,6 +1,10 @@
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Xml.Linq;
+using Galbemex.Digipoort;
 using Galbemex.Digipoort.AVWin;
-using Galbemex.Digipoort.Reports;
+using Galbemex.Digipoort.DeliveryService;
+using Galbemex.Digipoort.StatusService;
 
 namespace Backend.Tests;
 
@@ -182,5 +186,123 @@ public class DigipoortTests
         var latest = new VatReportingConfiguration().GetLatestYearConfiguration(Years);
         Assert.Equal(2025, latest.Year);
         Assert.EndsWith("bd-rpt-ob-aangifte-2025.xsd", latest.ObAangifte);
+    }
+
+    private static readonly X509Certificate2 Client = new(Path.Combine(Root, "stubs/certs/digipoort-client.pfx"));
+
+    private static ConnectionSettings Settings(string baseAddress)
+    {
+        var builder = new ConnectionSettingsBuilder();
+        builder.SetSetting("BaseAddresses", baseAddress);
+        return (ConnectionSettings)builder.BuildConnectionSettings();
+    }
+
+    private static ConnectionSettings StandIn => Settings(StandIns.Https + "/wus/2.0");
+
+    private static string VatXbrl()
+    {
+        var report = Vat(2024);
+        report.CreateDeclarant();
+        return report.GenerateXbrl()!;
+    }
+
+    private static List<Status> Statuses(string id, X509Certificate2? certificate = null) =>
+        new DigipoortStatusService().GetStatusesById(certificate ?? Client, StandIn, id).ToList();
+
+    [Fact]
+    public void Digipoort_ExampleScript_DeliversAVatReturnAndReadsItsStatuses()
+    {
+        var script = Example("digipoort.avs").Replace("https://127.0.0.1:8443", StandIns.Https).Replace("stubs/certs/", Root + "/stubs/certs/");
+        var (exitCode, output) = StandIns.RunHost(script);
+        Assert.True(exitCode == 0, output);
+        Assert.Contains("MessageType = Omzetbelasting", output);
+        Assert.Contains("IsStatusSpecified = True", output);
+        var codes = output.Split('\n').Where(l => l.StartsWith("StatusCode = ", StringComparison.Ordinal)).Select(l => l.Trim()[13..]).ToList();
+        Assert.Equal(new[] { "DeliverySucceeded", "DeliverySucceeded", "AuthenticationSucceeded", "ValidationSucceeded", "DeliveringToReceivingParty", "ReceivingPartyValidationSucceeded" }, codes);
+    }
+
+    [Fact]
+    public void ConnectionSettingsBuilder_StartsFromTheDefaults_AndParsesEachSetting()
+    {
+        var builder = new ConnectionSettingsBuilder();
+        Assert.Equal("https://wus.digipoort.logius.nl/wus/2.0", builder.GetSetting("baseaddresses"));
+        Assert.Equal("00:01:00", builder.GetSetting("SendTimeout"));
+        builder.SetSetting("BaseAddresses", "https://127.0.0.1:1/wus/2.0,https://127.0.0.1:2/wus/2.0");
+        builder.SetSetting("OpenTimeout", "00:00:05");
+        builder.SetSetting("UseDefaultWebProxy", "False");
+        var settings = (ConnectionSettings)builder.BuildConnectionSettings();
+        Assert.Equal(new[] { new Uri("https://127.0.0.1:1/wus/2.0"), new Uri("https://127.0.0.1:2/wus/2.0") }, settings.BaseAddresses);
+        Assert.Equal(TimeSpan.FromSeconds(5), settings.OpenTimeout);
+        Assert.Equal(TimeSpan.FromSeconds(10), settings.CloseTimeout);
+        Assert.False(settings.UseDefaultWebProxy);
+        Assert.Equal("http://geenausp.nl", settings.AuthorizationAddress);
+        Assert.Null(settings.ProxyAddress);
+        builder.SetSetting("NoSuchSetting", "1");
+        Assert.Throws<NullReferenceException>(() => builder.BuildConnectionSettings());
+    }
+
+    [Fact]
+    public void Deliver_SignedAndGzippedReports_AreAccepted_AndAReportThatDoesNotAddUpIsRejected()
+    {
+        var service = new DigipoortDeliveryService();
+        var icp = StandIns.RunHost(Example("icpreport.avs")).Output;
+        icp = icp[..(icp.IndexOf("</xbrli:xbrl>", StringComparison.Ordinal) + 13)];
+        foreach (var request in new[]
+        {
+            DeliveryRequestFactory.CreateRequest(MessageType.Icp, IdentityType.Fiscal, "123456789B01", icp),
+            DeliveryRequestFactory.CreateRequest(MessageType.SalesTax, IdentityType.Fiscal, "123456789B01", VatXbrl(), "application/gzip"),
+        })
+        {
+            var response = service.Deliver(Client, StandIn, request);
+            Assert.Equal(StatusCode.DeliverySucceeded, response.Status.StatusCode);
+            Assert.Equal("123456789B01", response.StakeholderIdentity.Number);
+            Assert.Equal(StatusCode.ReceivingPartyValidationSucceeded, Statuses(response.Id).Last().StatusCode);
+        }
+
+        var wrong = VatXbrl().Replace("decimals=\"INF\">219</bd-alg:ValueAddedTaxOwed>", "decimals=\"INF\">200</bd-alg:ValueAddedTaxOwed>");
+        var rejected = service.Deliver(Client, StandIn, DeliveryRequestFactory.CreateRequest(MessageType.SalesTax, IdentityType.Fiscal, "123456789B01", wrong));
+        var statuses = Statuses(rejected.Id);
+        Assert.Equal(new[] { StatusCode.DeliverySucceeded, StatusCode.AuthenticationSucceeded, StatusCode.ValidationFailed }, statuses.Select(s => s.StatusCode));
+        Assert.Contains("ValueAddedTaxOwed 200", statuses.Last().Details);
+        Assert.True(statuses.Zip(statuses.Skip(1)).All(p => p.First.Timestamp <= p.Second.Timestamp));
+
+        // The identity must be the one the report is about.
+        var other = service.Deliver(Client, StandIn, DeliveryRequestFactory.CreateRequest(MessageType.SalesTax, IdentityType.Fiscal, "999999999B01", VatXbrl()));
+        Assert.Equal(StatusCode.ValidationFailed, Statuses(other.Id).Last().StatusCode);
+    }
+
+    [Fact]
+    public void Deliver_RefusedRequests_GiveDigipoortException()
+    {
+        var service = new DigipoortDeliveryService();
+        var request = DeliveryRequestFactory.CreateRequest(MessageType.SalesTax, IdentityType.Fiscal, "123456789B01", VatXbrl());
+        request.MessageType = "Onbekend";
+        var ex = Assert.Throws<DigipoortException>(() => service.Deliver(Client, StandIn, request));
+        Assert.StartsWith("ALS004: ", ex.Message);
+        Assert.Equal(ErrorNumber.DigipoortError, ErrorData.Create(ex).ErrorNumber);
+
+        request.MessageType = "";
+        ex = Assert.Throws<DigipoortException>(() => service.Deliver(Client, Settings("https://127.0.0.1:1/wus/2.0"), request));
+        Assert.Equal("Element type is required", ex.Message);
+
+        request.MessageType = "Omzetbelasting";
+        request.StakeholderRole = " ";
+        Assert.StartsWith("ALS003: ", Assert.Throws<DigipoortException>(() => service.Deliver(Client, StandIn, request)).Message);
+    }
+
+    [Fact]
+    public void GetStatusesById_UnknownKenmerkOrAnotherSigner_GiveTheServiceFault()
+    {
+        Assert.StartsWith("STS002: ", Assert.Throws<DigipoortException>(() => Statuses(Guid.NewGuid().ToString())).Message);
+
+        var delivered = new DigipoortDeliveryService().Deliver(Client, StandIn,
+            DeliveryRequestFactory.CreateRequest(MessageType.SalesTax, IdentityType.Fiscal, "123456789B01", VatXbrl()));
+        var ca = X509Certificate2.CreateFromPemFile(Path.Combine(Root, "stubs/certs/ca.pem"), Path.Combine(Root, "stubs/certs/ca.key"));
+        using var key = RSA.Create(2048);
+        var certificateRequest = new CertificateRequest("CN=Another client", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+        certificateRequest.CertificateExtensions.Add(new X509EnhancedKeyUsageExtension(new OidCollection { new Oid("1.3.6.1.5.5.7.3.2") }, false));
+        using var signed = certificateRequest.Create(ca, new DateTimeOffset(ca.NotBefore), DateTimeOffset.UtcNow.AddDays(1), RandomNumberGenerator.GetBytes(8));
+        var another = X509CertificateLoader.LoadPkcs12(signed.CopyWithPrivateKey(key).Export(X509ContentType.Pfx), null);
+        Assert.StartsWith("STS003: ", Assert.Throws<DigipoortException>(() => Statuses(delivered.Id, another)).Message);
     }
 }
