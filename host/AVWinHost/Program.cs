@@ -115,7 +115,7 @@ object? Invoke(IEnumerable<MethodBase> candidates, object? instance, List<string
 
 object? Convert(string text, Type type)
 {
-    if (text.StartsWith('$')) return vars.TryGetValue(text[1..], out var v) ? v is null || type.IsInstanceOfType(v) ? v : Convert(Text(v), type) : throw new KeyNotFoundException("unknown variable " + text);
+    if (text.StartsWith('$')) return Get(text[1..]) is var v && (v is null || type.IsInstanceOfType(v)) ? v : Convert(Text(v), type);
     if (text == "null") return null;
     type = Nullable.GetUnderlyingType(type) ?? type;
     if (type == typeof(string) || type == typeof(object)) return text;
