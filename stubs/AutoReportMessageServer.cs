@@ -1,6 +1,6 @@
 // Stand-in for the AutoReport message service (ACS, REST/JSON under /autoreport/acs/) that
 // Galbemex.AutoReport's RegisterAutoReport asks for its queues and MessageSender posts reports to.
-// GET vismanetqueues answers the queue names of stubs/data/autoreportmessages.json. POST vismanetmessages
+// GET of the queue list answers the queue names of stubs/data/autoreportmessages.json. POST of a message
 // checks the message (ids, fixed values, the body a VAT or EU sales-list upload request in the namespace
 // and element order ReportCreator writes, the organisation a company of the access point with the
 // AutoReport application activated) and stores it in memory; anything else is refused.
