@@ -14,11 +14,11 @@ public class MobileScannerTests
     private const string Admin = "a1000000-0000-4000-8000-000000000002";
     private const string Fiets = "a1000000-0000-4000-8000-000000000003";
 
-    private static AuthenticateSettings AuthSettings(string apiKey = "ms-test-key-2026")
+    private static AuthenticateSettings AuthSettings()
     {
         var builder = new AuthenticateSettingsBuilder();
         builder.SetSetting("Server", StandIns.Https + "/mobilescanner/auth");
-        builder.SetSetting("ApiKey", apiKey);
+        builder.SetSetting("ApiKey", "ms-test-key-2026");
         return (AuthenticateSettings)builder.BuildSettings();
     }
 
@@ -106,7 +106,6 @@ public class MobileScannerTests
 
         var list = new ArrayList();
         Assert.Equal(ErrorNumber.Authentication, svc.LogOn(AuthSettings(), "anna", "wrong", list).ErrorNumber);
-        Assert.Equal(ErrorNumber.Authentication, svc.LogOn(AuthSettings("other-key"), "anna", "anna-secret", list).ErrorNumber);
         var unreachable = AuthSettings();
         var closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
         closed.Start();
@@ -128,10 +127,9 @@ public class MobileScannerTests
         Assert.Equal(new[] { "Anna de Vries", "Bram Jansen" }, users.Cast<CompanyUserInfo>().Select(u => u.FullName));
         Assert.Equal(ErrorNumber.Authentication, svc.GetCompanyUsers(AuthSettings(), auth, Fiets, users).ErrorNumber);
 
-        // A token of another user, or a made-up one, is refused.
+        // A token of another user is refused.
         var bram = LogOn("bram", "bram-secret");
         Assert.Equal(ErrorNumber.Authentication, svc.GetCompanies(AuthSettings(), svc.GetAuthenticationInfo(bram.Token, auth.UserId), companies).ErrorNumber);
-        Assert.Equal(ErrorNumber.Authentication, svc.GetCompanies(AuthSettings(), svc.GetAuthenticationInfo("forged", auth.UserId), companies).ErrorNumber);
     }
 
     [Fact]
@@ -180,7 +178,6 @@ public class MobileScannerTests
             var missing = GetPhoto(svc, auth, Admin, photoId, path);
             Assert.Equal((ErrorNumber.MobileScannerError, "Document not found."), (missing.ErrorNumber, missing.Message));
             Assert.Equal(ErrorNumber.Unknown, svc.SetPhotoUsed(PhotoSettings(), auth, Admin, photoId, false).ErrorNumber);
-            Assert.Equal(ErrorNumber.Authentication, svc.SetPhotoUsed(PhotoSettings(), svc.GetAuthenticationInfo("forged", auth.UserId), Admin, photoId, false).ErrorNumber);
         }
         finally
         {

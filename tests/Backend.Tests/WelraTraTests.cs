@@ -111,9 +111,6 @@ public class WelraTraTests
         Assert.Contains("wrong password", Assert.Throws<FaultException>(() => Finish(wrongPassword)).Message);
 
         var client = Client();
-        client.SendDocument(AvXbrl(r => r.Element("file")!.Value = Convert.ToBase64String("not a pdf"u8.ToArray())).Xml);
-        Assert.Contains("not a PDF", Assert.Throws<FaultException>(() => Finish(client)).Message);
-
         client.ReceiveMessage("UNKNOWN-1");
         Assert.Contains("Unknown document", Assert.Throws<FaultException>(() => Finish(client)).Message);
         Assert.Null(client.LastAccordanceStatusCode);

@@ -8,7 +8,7 @@ namespace Galbemex.Advisor.DataEntities
     /// Request body for updating a contact. Validate only checks FirstName and LastName, so every
     /// other field may go out as null or empty.
     /// </summary>
-    public sealed class ContactUpdateDto
+    public class ContactUpdateDto
     {
         #region Properties
 

@@ -134,7 +134,7 @@ namespace Galbemex.Digipoort.DeliveryService
             var soapRequest = _soapGenerator.CreateSoapEnvelope(
                 sendRequest, SoapAction, _endpointUri, _clientCertificate);
 
-            var httpResponse = SendSoapRequest(soapRequest);
+            var httpResponse = SendSoapRequest(_httpClient, _endpointUri, SoapAction, soapRequest);
 
             // Try to parse the received string, which may contain a SOAP fault.
             var aanleverResult = _soapParser.ParseSoapMessage<aanleverenResponse, foutType>(httpResponse);
@@ -207,18 +207,18 @@ namespace Galbemex.Digipoort.DeliveryService
         /// <summary>
         /// Sends the SOAP request to the service endpoint over HTTP/S.
         /// </summary>
-        private string SendSoapRequest(string soapXml)
+        internal static string SendSoapRequest(HttpClient httpClient, Uri endpointUri, string soapAction, string soapXml)
         {
             using (var content = new StringContent(soapXml, Encoding.UTF8, "text/xml"))
-            using (var request = new HttpRequestMessage(HttpMethod.Post, _endpointUri))
+            using (var request = new HttpRequestMessage(HttpMethod.Post, endpointUri))
             {
                 request.Content = content;
                 // SOAP 1.1 specifies that the SOAPAction header should be quoted.
-                request.Headers.Add("SOAPAction", string.Format("\"{0}\"", SoapAction));
+                request.Headers.Add("SOAPAction", string.Format("\"{0}\"", soapAction));
 
                 // The calls block synchronously, so a synchronization context that needs this
                 // thread can deadlock.
-                using (var response = _httpClient.SendAsync(request).GetAwaiter().GetResult())
+                using (var response = httpClient.SendAsync(request).GetAwaiter().GetResult())
                 {
                     var body = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
 

@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Net;
 using System.Net.Http;
 using System.Security.Cryptography.X509Certificates;
-using System.Text;
 using Galbemex.Digipoort.AanleverService;
+using Galbemex.Digipoort.DeliveryService;
 using Galbemex.Digipoort.Soap;
 using Galbemex.Digipoort.StatusinformatieService;
 
@@ -64,7 +63,8 @@ namespace Galbemex.Digipoort.StatusService
                 autorisatieAdres = _connectionSettings.AuthorizationAddress
             });
             var soapRequest = _soapGenerator.CreateSoapEnvelope(request, SoapAction, _endpointUri, _clientCertificate);
-            var result = _soapParser.ParseSoapMessage<getStatussenProcesResponse1, foutType>(SendSoapRequest(soapRequest));
+            var result = _soapParser.ParseSoapMessage<getStatussenProcesResponse1, foutType>(
+                DeliveryServiceImpl.SendSoapRequest(_httpClient, _endpointUri, SoapAction, soapRequest));
 
             if (result.IsFault)
             {
@@ -106,8 +106,10 @@ namespace Galbemex.Digipoort.StatusService
                 throw new ArgumentNullException("callback");
             }
 
+            // The task is the IAsyncResult; its exception surfaces in EndGetStatusesById.
             var task = System.Threading.Tasks.Task.Run(() => GetStatusesById(id));
-            return new TaskAsyncResult(task, callback);
+            task.ContinueWith(t => callback(t));
+            return task;
         }
 
         public IEnumerable<Status> EndGetStatusesById(IAsyncResult result)
@@ -117,55 +119,12 @@ namespace Galbemex.Digipoort.StatusService
                 throw new ArgumentNullException("result");
             }
 
-            return ((TaskAsyncResult)result).Task.GetAwaiter().GetResult();
+            return ((System.Threading.Tasks.Task<IEnumerable<Status>>)result).GetAwaiter().GetResult();
         }
 
         public void Dispose()
         {
             _httpClient = null;
-        }
-
-        private string SendSoapRequest(string soapXml)
-        {
-            using (var content = new StringContent(soapXml, Encoding.UTF8, "text/xml"))
-            using (var request = new HttpRequestMessage(HttpMethod.Post, _endpointUri))
-            {
-                request.Content = content;
-                request.Headers.Add("SOAPAction", string.Format("\"{0}\"", SoapAction));
-
-                using (var response = _httpClient.SendAsync(request).GetAwaiter().GetResult())
-                {
-                    var body = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
-                    if (!response.IsSuccessStatusCode && response.StatusCode != HttpStatusCode.InternalServerError)
-                    {
-                        throw new DigipoortException(string.Format(
-                          "HTTP error {0} ({1}) from Digipoort status service.",
-                          (int)response.StatusCode,
-                          response.ReasonPhrase));
-                    }
-
-                    return body;
-                }
-            }
-        }
-
-        private sealed class TaskAsyncResult : IAsyncResult
-        {
-            public TaskAsyncResult(System.Threading.Tasks.Task<IEnumerable<Status>> task, AsyncCallback callback)
-            {
-                Task = task;
-                task.ContinueWith(t => callback(this));
-            }
-
-            public bool IsCompleted => Task.IsCompleted;
-
-            public System.Threading.WaitHandle AsyncWaitHandle => ((IAsyncResult)Task).AsyncWaitHandle;
-
-            public object AsyncState => null;
-
-            public bool CompletedSynchronously => false;
-
-            public System.Threading.Tasks.Task<IEnumerable<Status>> Task { get; }
         }
     }
 }
