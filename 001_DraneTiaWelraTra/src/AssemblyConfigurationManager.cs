@@ -18,7 +18,8 @@ namespace DraneTia.WelraTra
         {
             if (assembly == null) { throw new System.ArgumentNullException("assembly"); }
 
-            Configuration config = GetCachedConfiguration(assembly);
+            Configuration config;
+            lock (_assemblyConfigurationsLock) { config = GetCachedConfiguration(assembly); }
 
             if (config == null)
             {
