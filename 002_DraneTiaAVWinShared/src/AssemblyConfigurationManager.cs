@@ -23,7 +23,7 @@ namespace DraneTia.AVWin.Shared
 
       if (config == null)
       {
-        // Double-checked locking: the unlocked read above skips the lock once an assembly is
+        // Double-checked locking: the first lookup above returns early once an assembly is
         // cached, and the second lookup inside stops two threads from both loading and adding the
         // same key, which would make Add throw.
         lock (_assemblyConfigurationsLock)
@@ -83,11 +83,13 @@ namespace DraneTia.AVWin.Shared
     /// </summary>
     private static Configuration? GetCachedConfiguration(Assembly assembly)
     {
-      // This read happens outside the lock on the fast path, so it can race with an Add made under
-      // the lock.
-      if (_assemblyConfigurations.TryGetValue(assembly, out Configuration? config))
+      // This read takes the lock so it cannot race with an Add or Remove made under the lock.
+      lock (_assemblyConfigurationsLock)
       {
-        return config;
+        if (_assemblyConfigurations.TryGetValue(assembly, out Configuration? config))
+        {
+          return config;
+        }
       }
 
       return null;
