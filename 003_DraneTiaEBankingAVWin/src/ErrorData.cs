@@ -16,7 +16,7 @@ public sealed class ErrorData
     /// <summary>
     /// This instance is shared by every successful call, so it must never be changed.
     /// </summary>
-    internal static ErrorData NoError = new();
+    internal static ErrorData NoError = new() { Message = string.Empty, Details = string.Empty };
 
     /// <summary>
     /// Initializes a new instance of the <see cref="ErrorData"/> class.

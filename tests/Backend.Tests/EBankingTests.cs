@@ -64,7 +64,8 @@ public class EBankingTests
             CocNumber = "12345678", EmailAddress = "info@trading.test"
         };
         var registration = new Registration(Settings());
-        Assert.Equal(ErrorNumber.NoError, Number(registration.PreRegistration("CN=Office", pre, out var id)));
+        var done = (ErrorData)registration.PreRegistration("CN=Office", pre, out var id);
+        Assert.Equal((ErrorNumber.NoError, "", ""), (done.ErrorNumber, done.Message, done.Details));
         var renewal = new AvwinRenewalData
         {
             License = License, BankAccountNumber = pre.BankAccountNumber, CompanyName = pre.CompanyName, ContactName = pre.ContactName,
