@@ -129,9 +129,13 @@ namespace Galbemex.AuditFile
                 throw new ArgumentNullException("elementName");
             }
 
-            // Unlike the string and decimal readers, this reader has no null branch, so the value
-            // is required.
+            // Unlike the string and decimal readers, this reader does not return null for a missing
+            // element, so the value is required.
             XElement valueElement = element.Element(element.GetDefaultNamespace() + elementName);
+            if (valueElement == null)
+            {
+                throw new AuditFileException(string.Format(CultureInfo.CurrentCulture, Properties.Resources.ExceptionValueCannotBeParsed, elementName));
+            }
 
             try
             {

@@ -70,6 +70,13 @@ public class AuditFileTests
     }
 
     [Fact]
+    public void AMissingNumberGivesAuditFileException()
+    {
+        var xml = File.ReadAllText(Xaf).Replace("<periodNumber>1</periodNumber>", "");
+        Assert.Contains("'periodNumber'", Assert.Throws<AuditFileException>(() => Parse(xml)).Message);
+    }
+
+    [Fact]
     public void WriterRefusesJournalsWithoutCheckNumbersAndUnmappedValues()
     {
         var contents = new AuditFileParser().ParseAuditFileName(Xaf);
