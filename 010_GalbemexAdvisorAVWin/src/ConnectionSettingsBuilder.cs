@@ -79,8 +79,13 @@ namespace Galbemex.Advisor.AVWin
                 throw new ArgumentException("value is mandatory");
             }
 
-            // The indexer also adds names that are not properties of ConnectionSettings; such a
-            // name only fails later, in BuildConnectionSettings, where GetProperty returns null.
+            // Only names that are properties of ConnectionSettings are accepted, so that
+            // BuildConnectionSettings always finds a property for every stored name.
+            if (!_settings.ContainsKey(name))
+            {
+                throw new ArgumentException("name is not a known setting");
+            }
+
             _settings[name] = value;
         }
 

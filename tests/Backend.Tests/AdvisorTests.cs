@@ -69,6 +69,7 @@ public class AdvisorTests
         Assert.Equal(TimeSpan.FromSeconds(5), settings.SendTimeout);
         Assert.Equal(TimeSpan.FromSeconds(10), settings.OpenTimeout);
         Assert.False(settings.UseDefaultWebProxy);
+        Assert.Throws<ArgumentException>(() => builder.SetSetting("NoSuchSetting", "1"));
         builder.SetSetting("MaxBufferSize", "many");
         Assert.ThrowsAny<Exception>(() => builder.BuildConnectionSettings());
     }
