@@ -86,7 +86,7 @@ namespace Galbemex.Digipoort.DeliveryService
                 signedXml.KeyInfo = keyInfo;
 
                 // Add a reference to add to the data hash in the packet.
-                var root = doc.FirstChild.LocalName;
+                var root = doc.DocumentElement.LocalName;
                 var data = new DataObject(root, "", "", doc.DocumentElement);
                 signedXml.AddObject(data);
                 var reference = new Reference();
