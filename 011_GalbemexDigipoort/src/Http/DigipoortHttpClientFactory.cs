@@ -37,8 +37,7 @@ namespace Galbemex.Digipoort.Http
             }
 
             // An explicit proxy address wins over the system defaults. Without one,
-            // UseDefaultWebProxy is copied into UseDefaultCredentials on the handler, which
-            // governs credentials and leaves proxy selection to the handler default.
+            // UseDefaultWebProxy decides whether the handler uses the system proxy at all.
             if (settings.ProxyAddress != null)
             {
                 handler.Proxy = new WebProxy(settings.ProxyAddress)
@@ -49,7 +48,7 @@ namespace Galbemex.Digipoort.Http
             }
             else
             {
-                handler.UseDefaultCredentials = settings.UseDefaultWebProxy;
+                handler.UseProxy = settings.UseDefaultWebProxy;
             }
 
             // Timeout is SendTimeout for normal calls, while probing uses OpenTimeout instead.
