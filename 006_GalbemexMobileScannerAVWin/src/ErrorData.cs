@@ -105,9 +105,9 @@ namespace Galbemex.MobileScanner.AVWin
         }
 
         /// <summary>
-        /// Shared instance with ErrorNumber 0 (NoError) and null Message and Details, since the
-        /// private setters are never called on it; callers must not expect empty strings here.
+        /// Shared instance with ErrorNumber 0 (NoError) and empty Message and Details, so interop
+        /// callers never see null.
         /// </summary>
-        internal static ErrorData NoError = new ErrorData();
+        internal static ErrorData NoError = new ErrorData { Message = String.Empty, Details = String.Empty };
     }
 }

@@ -18,7 +18,7 @@ namespace Galbemex.Digipoort.AVWin
 
   public sealed class ErrorData
   {
-    internal static ErrorData NoError = new ErrorData();
+    internal static ErrorData NoError = new ErrorData { Message = string.Empty, Details = string.Empty };
 
 
     public ErrorNumber ErrorNumber { get; private set; }

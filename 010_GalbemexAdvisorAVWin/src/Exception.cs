@@ -10,10 +10,10 @@ namespace Galbemex.Advisor.AVWin
     public sealed class ErrorData
     {
         /// <summary>
-        /// One shared instance with ErrorNumber zero and null Message and Details; every successful
+        /// One shared instance with ErrorNumber zero and empty Message and Details; every successful
         /// call returns this same object.
         /// </summary>
-        internal static ErrorData NoError = new ErrorData();
+        internal static ErrorData NoError = new ErrorData { Message = string.Empty, Details = string.Empty };
 
         /// <summary>
         /// Gets the error number.

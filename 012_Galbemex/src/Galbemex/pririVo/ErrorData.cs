@@ -8,10 +8,9 @@ namespace Galbemex.pririVo
     public sealed class ErrorData
     {
         /// <summary>
-        /// Shared instance whose Message and Details stay null, unlike Create, which starts both as
-        /// empty strings.
+        /// Shared instance whose Message and Details are empty strings, as Create starts both.
         /// </summary>
-        internal static ErrorData NoError = new ErrorData();
+        internal static ErrorData NoError = new ErrorData { Message = String.Empty, Details = String.Empty };
 
         public static ErrorData Create(Exception ex)
         {
