@@ -62,6 +62,11 @@ namespace DraneTia.EBanking.AVWin
         /// <param name="value">The value to set on that setting.</param>
         public void SetSetting(string name, string? value)
         {
+            if (!_settings.ContainsKey(name))
+            {
+                throw new ArgumentException("name is not a known setting");
+            }
+
             _settings[name] = value;
         }
 

@@ -65,8 +65,13 @@ namespace Galbemex.MobileScanner.AVWin
         /// <param name="value">The new value of the setting.</param>
         public void SetSetting(String name, String value)
         {
-            // Accepts any name, even one that is not an AuthenticateSettings property; such a name
-            // only fails later, when BuildSettings looks it up.
+            // Only names that are properties of AuthenticateSettings are accepted, so that
+            // BuildSettings always finds a property for every stored name.
+            if (!_settings.ContainsKey(name))
+            {
+                throw new ArgumentException("name is not a known setting");
+            }
+
             _settings[name] = value;
         }
 
@@ -85,8 +90,8 @@ namespace Galbemex.MobileScanner.AVWin
                 if (pair.Value != null)
                 {
                     // GetProperty matches case-sensitively here, while the dictionary does not; a
-                    // name stored with different casing or an unknown name returns null and the
-                    // next line throws NullReferenceException.
+                    // name stored with different casing returns null and the next line throws
+                    // NullReferenceException.
                     PropertyInfo p = typeof(AuthenticateSettings).GetProperty(pair.Key);
                     // Parse errors such as FormatException come wrapped in
                     // TargetInvocationException because ParseValue calls through reflection.

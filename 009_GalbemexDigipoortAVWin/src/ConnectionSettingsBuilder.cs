@@ -37,6 +37,8 @@ namespace Galbemex.Digipoort.AVWin
 
     public void SetSetting(string name, string value)
     {
+      if (!_settings.ContainsKey(name))
+        throw new ArgumentException("name is not a known setting");
       _settings[name] = value;
     }
 

@@ -237,8 +237,8 @@ public class DigipoortTests
         Assert.False(settings.UseDefaultWebProxy);
         Assert.Equal("http://geenausp.nl", settings.AuthorizationAddress);
         Assert.Null(settings.ProxyAddress);
-        builder.SetSetting("NoSuchSetting", "1");
-        Assert.Throws<NullReferenceException>(() => builder.BuildConnectionSettings());
+        Assert.Throws<ArgumentException>(() => builder.SetSetting("NoSuchSetting", "1"));
+        Assert.NotNull(builder.BuildConnectionSettings());
     }
 
     [Fact]

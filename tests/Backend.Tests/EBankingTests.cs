@@ -41,8 +41,8 @@ public class EBankingTests
         Assert.Equal("https://127.0.0.1:8443/ebanking/", new ConnectionSettingsBuilder().GetSetting("BaseAddress"));
         Assert.Equal("00:01:40", new ConnectionSettingsBuilder().GetSetting("Timeout"));
 
-        builder.SetSetting("NoSuchSetting", "1");
-        Assert.Throws<NullReferenceException>(() => builder.BuildConnectionSettings());
+        Assert.Throws<ArgumentException>(() => builder.SetSetting("NoSuchSetting", "1"));
+        Assert.NotNull(builder.BuildConnectionSettings());
     }
 
     [Fact]

@@ -34,8 +34,13 @@ namespace DraneTia.AVWin.Shared.WebService
     public void SetSetting(string name, string? value)
     {
       // Keys are case-insensitive, so "Timeout" and "timeout" name the same setting. A name that
-      // is not a property of the defaults fails later in BuildSettings.
-      _settings![name] = value;
+      // is not a property of the defaults is refused, so BuildSettings finds every stored name.
+      if (!_settings!.ContainsKey(name))
+      {
+        throw new ArgumentException("name is not a known setting");
+      }
+
+      _settings[name] = value;
     }
 
     public abstract object? GetDefaultSettings();

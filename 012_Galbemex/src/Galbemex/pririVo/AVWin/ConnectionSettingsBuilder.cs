@@ -57,6 +57,11 @@ namespace Galbemex.pririVo.AVWin
         /// </summary>
         public void SetSetting(String name, String value)
         {
+            if (!_settings.ContainsKey(name))
+            {
+                throw new ArgumentException("name is not a known setting");
+            }
+
             _settings[name] = value;
         }
 
