@@ -1,6 +1,6 @@
 // Stand-in for the two licensing SOAP services of 013 (Galbemex.Licensing): the Administration
 // service (POST /licensing/AdministrationService) and the License service (POST /licensing/LicenseService).
-// SOAP 1.1 with the XmlSerializer wire shapes of Administration.2.cs and License.cs, read and written
+// SOAP 1.1 with the XmlSerializer wire shapes of Administration.Contract.cs and License.cs, read and written
 // with System.Xml.Linq. Every call needs HTTP Basic credentials of a user in stubs/data/licensing.json.
 // Customers and products are stored per distributor and looked up by their ERP ids; imported users and
 // licences are upserted; createLicense validates and stores. Every licence check, activation or
