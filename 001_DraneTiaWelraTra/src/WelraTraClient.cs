@@ -263,24 +263,24 @@ namespace DraneTia.WelraTra
 
             // Used only as an emptiness check. All entries are added below, in the order the
             // portal returned them.
-            var getDeliveryStatussenResponse = response.get_delivery_statussen_response.delivery_statussen.LastOrDefault();
-            if (getDeliveryStatussenResponse == null)
+            var lastDeliveryStatus = response.get_delivery_statussen_response.delivery_statussen.LastOrDefault();
+            if (lastDeliveryStatus == null)
                 return false;
 
-            foreach (WelraTraService.delivery_statusType des in response.get_delivery_statussen_response.delivery_statussen)
+            foreach (WelraTraService.delivery_statusType deliveryStatus in response.get_delivery_statussen_response.delivery_statussen)
             {
-                PortalDeliveryState pbs = new PortalDeliveryState();
-                pbs.Timestamp = des.tijdstempelStatus.ToLocalTime();
+                PortalDeliveryState deliveryState = new PortalDeliveryState();
+                deliveryState.Timestamp = deliveryStatus.tijdstempelStatus.ToLocalTime();
 
-                int i;
-                if (!int.TryParse(des.statuscode, out i))
-                    i = -1;
-                pbs.StatusCode = i;
+                int statusCode;
+                if (!int.TryParse(deliveryStatus.statuscode, out statusCode))
+                    statusCode = -1;
+                deliveryState.StatusCode = statusCode;
 
-                pbs.Description = des.statusomschrijving;
-                pbs.Details = "";
+                deliveryState.Description = deliveryStatus.statusomschrijving;
+                deliveryState.Details = "";
 
-                this.PortalDeliveryState.Add(pbs);
+                this.PortalDeliveryState.Add(deliveryState);
             }
 
             return true;
@@ -586,12 +586,11 @@ namespace DraneTia.WelraTra
             // of the calling application.
             string version = typeof(WelraTraService.AccorderingSOAPPortType).Assembly.GetName().Version.ToString();
 
-            var request = new WelraTraService.application_refererType()
+            return new WelraTraService.application_refererType()
             {
                 name = _applicationName,
                 version = version
             };
-            return request;
         }
 
         private static WelraTraService.authenticationType CreateAuthenticationType(string userName, string password, string userDescription)
