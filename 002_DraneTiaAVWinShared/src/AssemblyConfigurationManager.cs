@@ -73,9 +73,7 @@ namespace DraneTia.AVWin.Shared
         ExeConfigFilename = configFile
       };
 
-      Configuration config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
-
-      return config;
+      return ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
     }
 
     /// <summary>

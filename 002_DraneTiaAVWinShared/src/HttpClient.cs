@@ -60,8 +60,7 @@ namespace DraneTia.AVWin.Shared
           // as a network failure or timeout.
           _ = result.EnsureSuccessStatusCode();
 
-          string content = result.Content.ReadAsStringAsync().GetAwaiter().GetResult();
-          return content;
+          return result.Content.ReadAsStringAsync().GetAwaiter().GetResult();
         }
       }
       catch (Exception)

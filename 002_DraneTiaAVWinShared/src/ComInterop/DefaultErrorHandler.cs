@@ -14,7 +14,7 @@ namespace DraneTia.AVWin.Shared.ComInterop
       // 255 is the generic error code, the same code ErrorHandler uses for unmapped exceptions.
       return new ErrorData
       {
-        ErrorNumber = 255,
+        ErrorNumber = (int)DefaultError.GeneralError,
         Message = ex.Message,
         Details = ex.ToString()
       };

@@ -28,7 +28,7 @@ namespace DraneTia.AVWin.Shared.WebService
       // mapping below.
       var data = new ErrorData()
       {
-        ErrorNumber = -1
+        ErrorNumber = (int)WebServiceClientError.NotSpecified
       };
 
       // Raise the event first so the caller can do whatever
@@ -36,34 +36,34 @@ namespace DraneTia.AVWin.Shared.WebService
 
       // Codes are 1 for communication, 2 for timeout, 4 for authentication and 255 otherwise.
       // FaultException is tested first because it derives from CommunicationException.
-      if (data.ErrorNumber == -1)
+      if (data.ErrorNumber == (int)WebServiceClientError.NotSpecified)
       {
         if (ex is FaultException)
         {
-          data.ErrorNumber = 255;
+          data.ErrorNumber = (int)WebServiceClientError.Unknown;
           data.Message = ex.Message;
           data.Details = ex.ToString();
         }
         else if (ex is CommunicationException)
         {
-          data.ErrorNumber = 1;
+          data.ErrorNumber = (int)WebServiceClientError.Communication;
           data.Message = ex.Message;
           data.Details = ex.ToString();
         }
         else if (ex is TimeoutException)
         {
           // Timeout and authentication errors carry only Details, so Message stays empty.
-          data.ErrorNumber = 2;
+          data.ErrorNumber = (int)WebServiceClientError.Timeout;
           data.Details = ex.ToString();
         }
         else if (ex is AuthenticationException)
         {
-          data.ErrorNumber = 4;
+          data.ErrorNumber = (int)WebServiceClientError.Authentication;
           data.Details = ex.ToString();
         }
         else
         {
-          data.ErrorNumber = 255;
+          data.ErrorNumber = (int)WebServiceClientError.Unknown;
           data.Message = ex.Message;
           data.Details = ex.ToString();
         }

@@ -88,7 +88,7 @@ namespace DraneTia.AVWin.Shared.WebService
 
       // On a synchronous failure the factory is disposed here, because no continuation will run to
       // do it.
-      if (data.ErrorNumber != 0)
+      if (data.ErrorNumber != (int)WebServiceClientError.NoError)
       {
         DisposeService(serviceFactory); // we are done with the service so dispose it
         return new AvTask(Task.FromResult(data));
@@ -193,7 +193,7 @@ namespace DraneTia.AVWin.Shared.WebService
         outputParameters,
         new ErrorHandler((data, ex2) => HandleError(data, ex2!)));
 
-      if (data.ErrorNumber == 0)
+      if (data.ErrorNumber == (int)WebServiceClientError.NoError)
       {
         _inAction = actionName;
         // Single-operation state: calling BeginExecute again before EndExecute overwrites the
