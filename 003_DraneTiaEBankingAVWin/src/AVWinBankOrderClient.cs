@@ -30,7 +30,7 @@ public class AVWinBankOrderClient
             try
             {
                 var factory = new ServiceFactory(settings, cert);
-                var bankStatementService = factory.CreateBankOrderService();
+                var bankOrderService = factory.CreateBankOrderService();
                 var request = new BatchedPaymentOrderRequest
                 {
                     License = license,
@@ -40,7 +40,7 @@ public class AVWinBankOrderClient
                 
                 // The service's reply is ignored. Success means only that the call returned
                 // without throwing.
-                AsyncInline.Run(() => bankStatementService.SubmitBatchedPaymentOrder(request));
+                AsyncInline.Run(() => bankOrderService.SubmitBatchedPaymentOrder(request));
 
                 return ErrorData.NoError;
             }
@@ -65,7 +65,7 @@ public class AVWinBankOrderClient
             try
             {
                 var factory = new ServiceFactory(settings, cert);
-                var bankStatementService = factory.CreateBankOrderService();
+                var bankOrderService = factory.CreateBankOrderService();
                 var request = new BatchedDirectDebitRequest
                 {
                     License = license,
@@ -73,7 +73,7 @@ public class AVWinBankOrderClient
                     BatchedDirectDebit = directDebit
                 };
                 
-                AsyncInline.Run(() => bankStatementService.SubmitBatchedDirectDebit(request));
+                AsyncInline.Run(() => bankOrderService.SubmitBatchedDirectDebit(request));
 
                 return ErrorData.NoError;
             }
@@ -94,9 +94,9 @@ public class AVWinBankOrderClient
                 var factory = new ServiceFactory(settings, cert);
                 var bankOrderService = factory.CreateBankOrderService();
 
-                var r = AsyncInline.Run(() => bankOrderService.GetBankOrderBatchStatus(license, batchIdentifier));
+                var batchStatus = AsyncInline.Run(() => bankOrderService.GetBankOrderBatchStatus(license, batchIdentifier));
 
-                result = r.Status;
+                result = batchStatus.Status;
 
                 return ErrorData.NoError;
             }

@@ -117,12 +117,11 @@ public class AVWinClientRegistrationClient
             var factory = new ServiceFactory(settings, cert);
             var clientRegistrationsService = factory.CreateClientRegistrationsService();
 
-            // Despite the name, these are the bank accounts of the registration.
-            var registrations = AsyncInline.Run(() => clientRegistrationsService.GetBankAccountsOfRegistration(license, registrationId));
+            var registrationBankAccounts = AsyncInline.Run(() => clientRegistrationsService.GetBankAccountsOfRegistration(license, registrationId));
 
-            foreach (var registration in registrations)
+            foreach (var bankAccount in registrationBankAccounts)
             {
-                bankAccounts.Add(registration);
+                bankAccounts.Add(bankAccount);
             }
 
             return ErrorData.NoError;

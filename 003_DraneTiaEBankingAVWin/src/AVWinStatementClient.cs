@@ -84,7 +84,7 @@ public class AVWinStatementClient
         {
             var bankStatementIds =
                 AsyncInline.Run(() =>
-                    bankStatementService.GetStatementIds((BankAccountNumber)bankAccountNumber, license, fromDate,
+                    bankStatementService.GetStatementIds(bankAccountNumber, license, fromDate,
                         toDate));
 
             foreach (var id in bankStatementIds)
@@ -163,7 +163,7 @@ public class AVWinStatementClient
         {
             var bankStatementIds =
                 AsyncInline.Run(() =>
-                    bankStatementService.GetStatementIds((BankAccountNumber)bankAccountNumber, license, fromDate,
+                    bankStatementService.GetStatementIds(bankAccountNumber, license, fromDate,
                         toDate));
 
             NotifyStillBusy();

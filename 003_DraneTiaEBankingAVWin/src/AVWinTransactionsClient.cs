@@ -298,9 +298,8 @@ public class AVWinTransactionsClient
         // This will peek into the Win32 message buffer for any pending messages.
         // This will keep the thread from being considered completely hung up and also keeps the calling application
         // running properly.
-        NativeMessage tmp = new();
         // A remove flag of 0 means messages are only peeked, never taken off the queue, so the
         // host still handles them later.
-        NativeMethods.PeekMessage(out tmp, IntPtr.Zero, 0, 0, 0);
+        NativeMethods.PeekMessage(out _, IntPtr.Zero, 0, 0, 0);
     }
 }

@@ -263,9 +263,9 @@ namespace DraneTia.EBanking.AVWin
                 // Loaded as Exportable because CertificateData.ToText must be able to serialise
                 // it, private key included if present; the null password means the returned blob
                 // is not password-protected.
-                using (var genertedCert = new X509Certificate2(licenseActivationResult.Certificate, (string)null, X509KeyStorageFlags.Exportable))
+                using (var issuedCertificate = new X509Certificate2(licenseActivationResult.Certificate, (string)null, X509KeyStorageFlags.Exportable))
                 {
-                    certificateDataText = CertificateData.ToText(genertedCert);
+                    certificateDataText = CertificateData.ToText(issuedCertificate);
                 }
 
                 certificateData = certificateDataText;

@@ -67,11 +67,11 @@ namespace DraneTia.EBanking.AVWin {
                 // with a list holding more than one entry, fails inside the try block and is
                 // reported as error data, not thrown.
                 Guid updateGuid = RetrieveUpdateIdFromList(updateId);
-                var uplup = new UpdateLicensesRequest {
+                var updateLicensesRequest = new UpdateLicensesRequest {
                     Licenses = licenses.Licenses,
                     LicensesUpdateId = updateGuid
                 };
-                AsyncInline.Run(() => backOfficeSynchronization.UpdateLicenses(uplup, default));
+                AsyncInline.Run(() => backOfficeSynchronization.UpdateLicenses(updateLicensesRequest, default));
                 return ErrorData.NoError;
             }
             catch (Exception ex) {
@@ -208,11 +208,11 @@ namespace DraneTia.EBanking.AVWin {
                 ServiceFactory serviceFactory = new ServiceFactory(settings, certificate);
                 var backOfficeSynchronization = serviceFactory.CreateBackOfficeService();
                 Guid updateGuid = RetrieveUpdateIdFromList(updateId);
-                var usisreq = new UpdateSharedInstallationRequest {
+                var updateSharedInstallationsRequest = new UpdateSharedInstallationRequest {
                     SharedInstallations = sharedInstallations.SharedInstallations,
                     UpdateId = updateGuid
                 };
-                AsyncInline.Run(() => backOfficeSynchronization.UpdateSharedInstallations(usisreq, default));
+                AsyncInline.Run(() => backOfficeSynchronization.UpdateSharedInstallations(updateSharedInstallationsRequest, default));
                 return ErrorData.NoError;
             }
             catch (Exception ex) {
@@ -360,11 +360,11 @@ namespace DraneTia.EBanking.AVWin {
         }
 
         private X509Certificate2 GenerateCertificate(string distinguishedName) {
-            using (var generateCertificate = new CertificateGenerator()) {
+            using (var generator = new CertificateGenerator()) {
                 // Each call generates a new certificate valid from the local current time for one
                 // year. Registration, pre-registration and consent renewal therefore each
                 // authenticate with a fresh certificate, never a stored one.
-                var certificate = generateCertificate.Generate(new X500DistinguishedName(distinguishedName), DateTime.Now, DateTime.Now.AddYears(1));
+                var certificate = generator.Generate(new X500DistinguishedName(distinguishedName), DateTime.Now, DateTime.Now.AddYears(1));
                 PutCertificateInMachineTrustStore(certificate);
                 return certificate;
             }
@@ -376,16 +376,16 @@ namespace DraneTia.EBanking.AVWin {
                 // Writing to the LocalMachine Root store with ReadWrite needs administrative
                 // rights; without them Open throws, and the exception reaches the caller's catch
                 // block and is returned as error data.
-                using (X509Store officialXStore = new X509Store(StoreName.Root, StoreLocation.LocalMachine)) {
-                    officialXStore.Open(OpenFlags.ReadWrite);
-                    officialXStore.Add(certificate);
-                    officialXStore.Close();
+                using (X509Store rootStore = new X509Store(StoreName.Root, StoreLocation.LocalMachine)) {
+                    rootStore.Open(OpenFlags.ReadWrite);
+                    rootStore.Add(certificate);
+                    rootStore.Close();
                 }
-                using (X509Store myXStore = new X509Store(StoreName.My, StoreLocation.CurrentUser))
-                using (X509Certificate2 certificate2 = new X509Certificate2(certificate.Export(X509ContentType.Pfx), (string)null, X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.PersistKeySet)) {
-                    myXStore.Open(OpenFlags.ReadWrite);
-                    myXStore.Add(certificate2);
-                    myXStore.Close();
+                using (X509Store personalStore = new X509Store(StoreName.My, StoreLocation.CurrentUser))
+                using (X509Certificate2 persistedCertificate = new X509Certificate2(certificate.Export(X509ContentType.Pfx), (string)null, X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.PersistKeySet)) {
+                    personalStore.Open(OpenFlags.ReadWrite);
+                    personalStore.Add(persistedCertificate);
+                    personalStore.Close();
                 }
             }
         }
