@@ -46,9 +46,9 @@ namespace Galbemex.AuditFile
 
             // The stream is disposed when parsing returns or throws, so the whole model is built
             // before the file is closed.
-            using (var inlcudeFileStream = File.OpenRead(auditFileName))
+            using (var auditFileStream = File.OpenRead(auditFileName))
             {
-                return ParseAuditFile(inlcudeFileStream);
+                return ParseAuditFile(auditFileStream);
             }
         }
 
@@ -147,8 +147,7 @@ namespace Galbemex.AuditFile
         {
             try
             {
-                var document = XDocument.Load(auditFile);
-                return document;
+                return XDocument.Load(auditFile);
             }
             catch (XmlException xmlException)
             {

@@ -473,13 +473,13 @@ namespace Galbemex.AuditFile
         {
             System.Collections.Generic.IList<OpeningBalanceLine> obLines = new System.Collections.Generic.List<OpeningBalanceLine>();
 
-            foreach (XElement transactionLineElement in openingBalanceElement.Elements(ns + "obLine"))
+            foreach (XElement openingBalanceLineElement in openingBalanceElement.Elements(ns + "obLine"))
             {
                 OpeningBalanceLine openingBalanceLine = new OpeningBalanceLine();
-                openingBalanceLine.OpeningBalanceLineNumber = GetElementValue(transactionLineElement, "nr");
-                openingBalanceLine.AccountId = GetElementValue(transactionLineElement, "accID");
-                openingBalanceLine.Amount = GetDecimalValue(transactionLineElement, "amnt");
-                openingBalanceLine.OpeningBalanceAmountType = GetAmountType(transactionLineElement, "amntTp");
+                openingBalanceLine.OpeningBalanceLineNumber = GetElementValue(openingBalanceLineElement, "nr");
+                openingBalanceLine.AccountId = GetElementValue(openingBalanceLineElement, "accID");
+                openingBalanceLine.Amount = GetDecimalValue(openingBalanceLineElement, "amnt");
+                openingBalanceLine.OpeningBalanceAmountType = GetAmountType(openingBalanceLineElement, "amntTp");
 
                 obLines.Add(openingBalanceLine);
             }
@@ -583,13 +583,13 @@ namespace Galbemex.AuditFile
             return currency;
         }
 
-        private static AmountType GetAmountType(XElement transactionElement, string elementName)
+        private static AmountType GetAmountType(XElement element, string elementName)
         {
             // The default is Debit. A missing amount type, or any code other than C or D, is read
             // as a debit rather than rejected.
             AmountType amountType = AmountType.Debit;
 
-            switch (GetElementValue(transactionElement, elementName))
+            switch (GetElementValue(element, elementName))
             {
                 case "C":
                     amountType = AmountType.Credit;
@@ -602,13 +602,13 @@ namespace Galbemex.AuditFile
             return amountType;
         }
 
-        private static SubledgerType GetSubLedgerType(XElement transactionElement, string elementName)
+        private static SubledgerType GetSubLedgerType(XElement element, string elementName)
         {
             // A missing or unknown sbType falls back to the combined customers-and-suppliers
             // subledger, the same as CS.
             SubledgerType subledgerType = SubledgerType.CustomersSuppliers;
 
-            switch (GetElementValue(transactionElement, elementName))
+            switch (GetElementValue(element, elementName))
             {
                 case "CS":
                     subledgerType = SubledgerType.CustomersSuppliers;
@@ -627,12 +627,12 @@ namespace Galbemex.AuditFile
             return subledgerType;
         }
 
-        private static InvoicePurchaseSalesType GetInvoicePurchaseSalesType(XElement transactionElement, string elementName)
+        private static InvoicePurchaseSalesType GetInvoicePurchaseSalesType(XElement element, string elementName)
         {
             // A missing or unknown invPurSalTp is read as Purchase.
             InvoicePurchaseSalesType invoicePurchaseSalesType = InvoicePurchaseSalesType.Purchase;
 
-            switch (GetElementValue(transactionElement, elementName))
+            switch (GetElementValue(element, elementName))
             {
                 case "P":
                     invoicePurchaseSalesType = InvoicePurchaseSalesType.Purchase;
@@ -645,12 +645,12 @@ namespace Galbemex.AuditFile
             return invoicePurchaseSalesType;
         }
 
-        private static MutationType GetMutationType(XElement transactionElement, string elementName)
+        private static MutationType GetMutationType(XElement element, string elementName)
         {
             // A missing or unknown mutTp is read as Invoice.
             MutationType mutationType = MutationType.Invoice;
 
-            switch (GetElementValue(transactionElement, elementName))
+            switch (GetElementValue(element, elementName))
             {
                 case "I":
                     mutationType = MutationType.Invoice;

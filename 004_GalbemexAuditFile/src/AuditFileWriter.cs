@@ -461,22 +461,22 @@ namespace Galbemex.AuditFile
                 auditFile.WriteEndElement();
 
                 auditFile.WriteStartElement("accTp");
-                string ledgerAccountTypeElement;
+                string ledgerAccountTypeCode;
                 // Balance maps to "B" and Income to "P". Every other AccountType value falls into
                 // "M" instead of throwing.
                 switch (ledgerAccount.LedgerAccountType)
                 {
                     case AccountType.Balance:
-                        ledgerAccountTypeElement = "B";
+                        ledgerAccountTypeCode = "B";
                         break;
                     case AccountType.Income:
-                        ledgerAccountTypeElement = "P";
+                        ledgerAccountTypeCode = "P";
                         break;
                     default:
-                        ledgerAccountTypeElement = "M";
+                        ledgerAccountTypeCode = "M";
                         break;
                 }
-                auditFile.WriteValue(ledgerAccountTypeElement);
+                auditFile.WriteValue(ledgerAccountTypeCode);
                 auditFile.WriteEndElement();
 
                 if (ledgerAccount.LeadCode != null)
@@ -979,66 +979,66 @@ namespace Galbemex.AuditFile
                 auditFile.WriteValue(obSubLedger.TotalCredit);
                 auditFile.WriteEndElement();
 
-                foreach (var obsl in obSubLedger.OpeningBalanceSubledgerLines)
+                foreach (var subledgerLine in obSubLedger.OpeningBalanceSubledgerLines)
                 {
                     auditFile.WriteStartElement("obSbLine");
 
                     auditFile.WriteStartElement("nr");
-                    auditFile.WriteValue(obsl.Number);
+                    auditFile.WriteValue(subledgerLine.Number);
                     auditFile.WriteEndElement();
 
                     auditFile.WriteStartElement("obLineNr");
-                    auditFile.WriteValue(obsl.OpeningBalanceLineNumber);
+                    auditFile.WriteValue(subledgerLine.OpeningBalanceLineNumber);
                     auditFile.WriteEndElement();
 
                     auditFile.WriteStartElement("desc");
-                    auditFile.WriteValue(obsl.Description);
+                    auditFile.WriteValue(subledgerLine.Description);
                     auditFile.WriteEndElement();
 
                     auditFile.WriteStartElement("amnt");
-                    auditFile.WriteValue(obsl.Amount);
+                    auditFile.WriteValue(subledgerLine.Amount);
                     auditFile.WriteEndElement();
 
                     auditFile.WriteStartElement("amntTp");
-                    auditFile.WriteValue(GetAmountType(obsl.AmountType));
+                    auditFile.WriteValue(GetAmountType(subledgerLine.AmountType));
                     auditFile.WriteEndElement();
 
                     auditFile.WriteStartElement("docRef");
-                    auditFile.WriteValue(obsl.DocumentReference);
+                    auditFile.WriteValue(subledgerLine.DocumentReference);
                     auditFile.WriteEndElement();
 
                     auditFile.WriteStartElement("custSupID");
-                    auditFile.WriteValue(obsl.CustomerSupplierId);
+                    auditFile.WriteValue(subledgerLine.CustomerSupplierId);
                     auditFile.WriteEndElement();
 
                     auditFile.WriteStartElement("invRef");
-                    auditFile.WriteValue(obsl.InvoiceReference);
+                    auditFile.WriteValue(subledgerLine.InvoiceReference);
                     auditFile.WriteEndElement();
 
                     auditFile.WriteStartElement("invPurSalTp");
-                    auditFile.WriteValue(GetInvoicePurchaseSalesType(obsl.InvoicePurchaseSalesType));
+                    auditFile.WriteValue(GetInvoicePurchaseSalesType(subledgerLine.InvoicePurchaseSalesType));
                     auditFile.WriteEndElement();
 
                     auditFile.WriteStartElement("invTp");
-                    auditFile.WriteValue(GetAmountType(obsl.InvoiceType));
+                    auditFile.WriteValue(GetAmountType(subledgerLine.InvoiceType));
                     auditFile.WriteEndElement();
 
                     // The invoice date and due date are optional. When they have no value, their
                     // elements are left out, unlike the other fields in this line, which are
                     // always written.
-                    WriteDateElement("invDt", obsl.InvoiceDate, auditFile);
-                    WriteDateElement("invDueDt", obsl.DueDate, auditFile);
+                    WriteDateElement("invDt", subledgerLine.InvoiceDate, auditFile);
+                    WriteDateElement("invDueDt", subledgerLine.DueDate, auditFile);
 
                     auditFile.WriteStartElement("mutTp");
-                    auditFile.WriteValue(GetMutationType(obsl.MutationType));
+                    auditFile.WriteValue(GetMutationType(subledgerLine.MutationType));
                     auditFile.WriteEndElement();
 
                     auditFile.WriteStartElement("costID");
-                    auditFile.WriteValue(obsl.CostId);
+                    auditFile.WriteValue(subledgerLine.CostId);
                     auditFile.WriteEndElement();
 
                     auditFile.WriteStartElement("projID");
-                    auditFile.WriteValue(obsl.ProjectId);
+                    auditFile.WriteValue(subledgerLine.ProjectId);
                     auditFile.WriteEndElement();
 
                     auditFile.WriteEndElement();
@@ -1054,12 +1054,12 @@ namespace Galbemex.AuditFile
         /// The element is written only when the date has a value, and only the date part is
         /// written, for example 2021-03-31.
         /// </summary>
-        private static void WriteDateElement(string element, DateTime? dateValue, XmlWriter auditFile)
+        private static void WriteDateElement(string elementName, DateTime? dateValue, XmlWriter auditFile)
         {
             if (dateValue.HasValue)
             {
                 DateTime date = dateValue.Value;
-                auditFile.WriteStartElement(element);
+                auditFile.WriteStartElement(elementName);
                 auditFile.WriteValue(XmlConvert.ToString(date, "yyyy-MM-dd"));
                 auditFile.WriteEndElement();
             }
