@@ -173,9 +173,9 @@ namespace Galbemex.MobileScanner {
         private void DisposeChannelFactories() {
             // Abort does not wait for a graceful close. Exceptions are swallowed so that one
             // failing factory does not stop the rest from being aborted.
-            foreach (ChannelFactory channel in this._channelFactories.Values) {
+            foreach (ChannelFactory factory in this._channelFactories.Values) {
                 try {
-                    channel.Abort();
+                    factory.Abort();
                 } catch {
                 }
             }

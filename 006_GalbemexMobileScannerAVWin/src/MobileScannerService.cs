@@ -173,8 +173,8 @@ namespace Galbemex.MobileScanner.AVWin
 
                 // Items are added one by one, so a failure partway leaves the companies list
                 // partly filled even though an error is returned.
-                IList<Company> companyinfo = authenticateProcess.GetCompanies(authentication.ToAuthenticationData());
-                foreach (Company company in companyinfo)
+                IList<Company> companyList = authenticateProcess.GetCompanies(authentication.ToAuthenticationData());
+                foreach (Company company in companyList)
                 {
                     companies.Add(new CompanyInfo(company));
                 }
@@ -226,10 +226,10 @@ namespace Galbemex.MobileScanner.AVWin
                 AuthenticateProcess authenticateProcess = new AuthenticateProcess(authenticateSettings);
 
                 // companyId must be in Guid string form, as CompanyInfo.Id provides.
-                IList<CompanyUser> companyInfo = authenticateProcess.GetCompanyUsers(authentication.ToAuthenticationData(), new Guid(companyId));
-                foreach (CompanyUser company in companyInfo)
+                IList<CompanyUser> companyUsers = authenticateProcess.GetCompanyUsers(authentication.ToAuthenticationData(), new Guid(companyId));
+                foreach (CompanyUser companyUser in companyUsers)
                 {
-                    users.Add(new CompanyUserInfo(company));
+                    users.Add(new CompanyUserInfo(companyUser));
                 }
 
                 return ErrorData.NoError;
@@ -542,10 +542,10 @@ namespace Galbemex.MobileScanner.AVWin
             {
                 photoResponse = _photoService.EndGetPhoto(_asyncResult);
 
-                PhotoDownloader pd = new PhotoDownloader();
+                PhotoDownloader photoDownloader = new PhotoDownloader();
                 // The photo is fetched from the URL the service returns and written to path, in a
                 // second step after the service call.
-                pd.DownloadPhoto(photoResponse.PhotoUrl, path);
+                photoDownloader.DownloadPhoto(photoResponse.PhotoUrl, path);
 
                 return ErrorData.NoError;
             }

@@ -38,7 +38,7 @@ namespace Galbemex.MobileScanner.AVWin
             {
                 // Error number 3 reports the failure to the host as a web service error, with the
                 // message and full exception text as details.
-                errorData.ErrorNumber = 3;
+                errorData.ErrorNumber = (int)WebServiceClientError.ServiceError;
                 errorData.Message = ex.Message;
                 errorData.Details = ex.ToString();
             }

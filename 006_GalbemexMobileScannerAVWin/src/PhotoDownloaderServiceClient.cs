@@ -35,7 +35,7 @@ namespace Galbemex.MobileScanner.AVWin
             // other exceptions are left to the host's default handling.
             if (ex is MobileScannerException)
             {
-                errorData.ErrorNumber = 3;
+                errorData.ErrorNumber = (int)WebServiceClientError.ServiceError;
                 errorData.Message = ex.Message;
                 errorData.Details = ex.ToString();
             }
