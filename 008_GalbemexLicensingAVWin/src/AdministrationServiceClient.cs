@@ -65,7 +65,7 @@ namespace Galbemex.Licensing.AVWin
       {
         // Only LicensingException fills errorData with number 3, message and full text; any other
         // exception leaves errorData unchanged.
-        errorData.ErrorNumber = 3;
+        errorData.ErrorNumber = (int)WebServiceClientError.ServiceError;
         errorData.Message = ex.Message;
         errorData.Details = ex.ToString();
       }

@@ -68,7 +68,7 @@ namespace Galbemex.Licensing.AVWin
       {
         // Only LicensingException is mapped, as error number 3; other exceptions leave errorData
         // untouched.
-        errorData.ErrorNumber = 3;
+        errorData.ErrorNumber = (int)WebServiceClientError.ServiceError;
               errorData.Message = ex.Message;
               errorData.Details = ex.ToString();
       }
