@@ -14,9 +14,7 @@ public class ConfigurationService(string configFilePath) : IConfigurationService
     {
         var json = File.ReadAllText(_configFilePath);
 
-        var reportingConfiguration = JsonSerializer.Deserialize<ReportingConfiguration>(json, _jsonOptions);
-
-        return reportingConfiguration;
+        return JsonSerializer.Deserialize<ReportingConfiguration>(json, _jsonOptions);
     }
 
     public VatReportingConfigurations GetYearConfiguration(int year)

@@ -32,10 +32,8 @@ namespace Galbemex.Digipoort.DeliveryService
 
             var doc = new XmlDocument();
             doc.LoadXml(unsignedXbrl);
-            var signedDoc = XmlUtility.GetBytes(SignXmlDocument(certificate, doc), false);
-
 #pragma warning disable CA1819
-            return signedDoc;
+            return GetBytes(SignXmlDocument(certificate, doc), false);
 #pragma warning restore CA1819
         }
 

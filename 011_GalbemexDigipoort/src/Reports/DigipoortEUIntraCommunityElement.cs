@@ -113,18 +113,18 @@ namespace Galbemex.Digipoort.Reports
         /// </summary>
         public override bool Equals(object obj)
         {
-            var leftOperand = obj as DigipoortEUIntraCommunityElement;
+            var other = obj as DigipoortEUIntraCommunityElement;
 
-            if (leftOperand == null)
+            if (other == null)
             {
                 // For non-matching types this falls back to reference equality from the base
                 // class.
                 return base.Equals(obj);
             }
 
-            return this.CountryCode == leftOperand.CountryCode
-                && this.VatIdentificationNumberNational == leftOperand.VatIdentificationNumberNational
-                && this.IntraCommunityType == leftOperand.IntraCommunityType;
+            return this.CountryCode == other.CountryCode
+                && this.VatIdentificationNumberNational == other.VatIdentificationNumberNational
+                && this.IntraCommunityType == other.IntraCommunityType;
         }
 
         /// <summary>

@@ -259,7 +259,7 @@ namespace Galbemex.Digipoort.Reports
             // and inline only the child nodes of Declarant and Advisor, with no ServiceBureau.
             if (_report.ReturnYear <= 2013)
             {
-                XElement d = new(_report.NamespaceBdobtuple + "TaxData");
+                XElement taxData = new(_report.NamespaceBdobtuple + "TaxData");
 
                 xml = new(_report.NamespaceBdobtuple + "ValueAddedTaxDeclaration");
                 if (Declarant != null)
@@ -316,9 +316,9 @@ namespace Galbemex.Digipoort.Reports
                 xml.Add(CreateNumericElement("ValueAddedTaxSuppliesServicesReducedTariff", ValueAddedTaxSuppliesServicesReducedTariff));
                 xml.Add(CreateTextElement("VersionApplication", VersionApplication));
 
-                d.Add(xml);
+                taxData.Add(xml);
 
-                return d;
+                return taxData;
             }
             else
             {

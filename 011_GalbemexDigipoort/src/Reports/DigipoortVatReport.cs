@@ -405,20 +405,20 @@ namespace Galbemex.Digipoort.Reports
                 // Today that means 2020 to 2025 and 2027 onward. A year missing from the
                 // configuration would fail here, so a new tax year needs a configuration entry
                 // before a report can be built for it.
-                VatReportingConfigurations ConfigurationSettings = _configurationService.GetYearConfiguration(ReturnYear);
+                VatReportingConfigurations yearConfiguration = _configurationService.GetYearConfiguration(ReturnYear);
                 if (CorrectionReport)
                 {
                     _root.Add(
                         new XElement(NamespaceLink + "schemaRef",
                             DigipoortReportElement.CreateAttribute(this.NamespaceXlink, "type", "simple"),
-                            DigipoortReportElement.CreateAttribute(this.NamespaceXlink, "href", ConfigurationSettings.ObSuppletie)));
+                            DigipoortReportElement.CreateAttribute(this.NamespaceXlink, "href", yearConfiguration.ObSuppletie)));
                 }
                 else
                 {
                     _root.Add(
                         new XElement(NamespaceLink + "schemaRef",
                             DigipoortReportElement.CreateAttribute(this.NamespaceXlink, "type", "simple"),
-                            DigipoortReportElement.CreateAttribute(this.NamespaceXlink, "href", ConfigurationSettings.ObAangifte)));
+                            DigipoortReportElement.CreateAttribute(this.NamespaceXlink, "href", yearConfiguration.ObAangifte)));
                 }
             }
         }
