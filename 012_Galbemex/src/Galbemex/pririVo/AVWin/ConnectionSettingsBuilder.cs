@@ -70,7 +70,7 @@ namespace Galbemex.pririVo.AVWin
             try
             {
                 // Starts from fresh defaults; only non-null entries overwrite them.
-                var connectionSetings = PririVoServiceClient.GetDefaultConnectionSettings();
+                var connectionSettings = PririVoServiceClient.GetDefaultConnectionSettings();
 
                 foreach (var setting in _settings)
                 {
@@ -80,10 +80,10 @@ namespace Galbemex.pririVo.AVWin
                         // casing, so this case-sensitive lookup still matches.
                         var property = typeof(ConnectionSettings).GetProperty(setting.Key);
                         var value = ParseValue(property.PropertyType, setting.Value);
-                        property.SetValue(connectionSetings, value, null);
+                        property.SetValue(connectionSettings, value, null);
                     }
                 }
-                return connectionSetings;
+                return connectionSettings;
             }
             catch (Exception ex)
             {
