@@ -85,8 +85,7 @@ namespace Galbemex.AutoReport
         {
             // Throws if the type name cannot be resolved; nonPublic allows internal constructors.
             var type = Type.GetType(serviceLocatorTypeName, throwOnError: true);
-            var result = (IServiceLocator)Activator.CreateInstance(type, nonPublic: true);
-            return result;
+            return (IServiceLocator)Activator.CreateInstance(type, nonPublic: true);
         }
 
         private static Assembly[] GetServiceAssemblies()

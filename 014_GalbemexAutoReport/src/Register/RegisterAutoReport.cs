@@ -105,19 +105,19 @@ namespace Galbemex.AutoReport.Register
 
             // Queues are posted one by one; a failure throws and leaves the earlier ones
             // registered.
-            foreach( GalbemexNetQueue qeue in response.Data )
+            foreach( GalbemexNetQueue galbemexNetQueue in response.Data )
             {
-                var q = new Queue { Name = qeue.Name };
+                var queue = new Queue { Name = galbemexNetQueue.Name };
 
                 request = new RestRequest( "applicationInstance/queue", Method.POST );
                 AddHeader( request, key, code );
                 request.JsonSerializer = new RestSharpJsonNetSerializer();
-                request.AddBody( q );
+                request.AddBody( queue );
 
-                IRestResponse response2 = restClient.Execute( request );
-                if( response2.StatusCode != HttpStatusCode.OK && response2.StatusCode != HttpStatusCode.NoContent )
+                IRestResponse queueResponse = restClient.Execute( request );
+                if( queueResponse.StatusCode != HttpStatusCode.OK && queueResponse.StatusCode != HttpStatusCode.NoContent )
                 {
-                    HandleError( response2 );
+                    HandleError( queueResponse );
                 }
             }
         }
@@ -291,10 +291,10 @@ namespace Galbemex.AutoReport.Register
                 HandleError( response );
             }
 
-            ActivatedApplicationsData registerApplication = response.Data;
+            ActivatedApplicationsData companyData = response.Data;
 
             // Exact, case-sensitive match on the invariant key.
-            return registerApplication.ActivatedApplications.Exists( d => d.ApplicationType.InvariantKey.Equals( draneTiaApplicationKey ) );
+            return companyData.ActivatedApplications.Exists( d => d.ApplicationType.InvariantKey.Equals( draneTiaApplicationKey ) );
         }
 
         private static void AddHeader( RestRequest request, string key, string code )

@@ -54,8 +54,7 @@ namespace RestSharp.Serializers
 
                 this._serializer.Serialize(jsonTextWriter, obj);
 
-                var result = stringWriter.ToString();
-                return result;
+                return stringWriter.ToString();
             }
         }
 
