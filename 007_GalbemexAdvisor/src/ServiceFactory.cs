@@ -95,8 +95,8 @@ namespace Galbemex.Advisor
                     "invoicebasis service",
                     BuildAddress(_connectionSettings.BaseAddress, "/soap/InvoiceBasis/V2/InvoiceBasisService.svc"));
 
-            var ejendomService = new Galbemex.Advisor.InvoiceBasisService.InvoiceBasisServiceImpl(proxy);
-            return ejendomService;
+            var invoiceBasisService = new Galbemex.Advisor.InvoiceBasisService.InvoiceBasisServiceImpl(proxy);
+            return invoiceBasisService;
         }
 
         /// <summary>

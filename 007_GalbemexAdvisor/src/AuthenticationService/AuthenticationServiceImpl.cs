@@ -437,7 +437,7 @@ namespace Galbemex.Advisor.AuthenticationService
         {
             // Status 1 is the only success value across these wrappers; CheckError uses the same
             // test.
-            return response.StatusCode == 1;
+            return response.StatusCode == (int)StatusCode.Ok;
         }
 
         /// <summary>
@@ -463,7 +463,7 @@ namespace Galbemex.Advisor.AuthenticationService
         {
             // Every status other than 1 is treated as an error; the message is built from the
             // resource format with the code as argument 0 and the description as argument 1.
-            if (response.StatusCode != 1)
+            if (response.StatusCode != (int)StatusCode.Ok)
             {
                 throw new AdvisorException(string.Format(CultureInfo.CurrentCulture, Resources.ErrorStatusMessage, response.StatusCode, response.StatusDescription));
             }

@@ -403,11 +403,11 @@ namespace Galbemex.Advisor.InvoiceBasisService
                 // silently dropped.
                 switch (invoiceRowDto.RowType)
                 {
-                    case 10:
+                    case (int)RowType.ArticleRow:
                         lineType = LineType.ArticleRow;
                         addToLines = true;
                         break;
-                    case 20:
+                    case (int)RowType.TextRow:
                         lineType = LineType.Text;
                         addToLines = true;
                         break;
