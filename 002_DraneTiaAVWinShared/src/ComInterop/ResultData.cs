@@ -187,9 +187,9 @@ namespace DraneTia.AVWin.Shared.ComInterop {
 					throw new NotSupportedException(string.Format(CultureInfo.CurrentCulture, "Creating an instance of interface type '{0}' is not supported.", new object[] { typeToInitialize }));
 				}
 			} else {
-				Type type2 = typeof(ArrayList);
-				if (typeToInitialize.IsAssignableFrom(type2)) {
-					typeToInitialize = type2;
+				Type arrayListType = typeof(ArrayList);
+				if (typeToInitialize.IsAssignableFrom(arrayListType)) {
+					typeToInitialize = arrayListType;
 				} else {
 					throw new NotSupportedException(string.Format(CultureInfo.CurrentCulture, "Creating an instance of interface type '{0}' is not supported.", new object[] { typeToInitialize }));
 				}
@@ -201,22 +201,22 @@ namespace DraneTia.AVWin.Shared.ComInterop {
 		/// the value is returned unchanged, and the setter may then throw.
 		/// </summary>
 		private static object TryConvertToCorrectType(object newValue, Type requestedType) {
-			MethodInfo method = requestedType.GetMethod("op_Implicit", BindingFlags.Static | BindingFlags.Public, null, new Type[]
+			MethodInfo implicitOperator = requestedType.GetMethod("op_Implicit", BindingFlags.Static | BindingFlags.Public, null, new Type[]
 			{
 				newValue.GetType()
 			}, Array.Empty<ParameterModifier>());
-			if (method != null) {
-				return method.Invoke(null, new object[]
+			if (implicitOperator != null) {
+				return implicitOperator.Invoke(null, new object[]
 				{
 					newValue
 				});
 			}
-			MethodInfo method2 = requestedType.GetMethod("op_Explicit", BindingFlags.Static | BindingFlags.Public, null, new Type[]
+			MethodInfo explicitOperator = requestedType.GetMethod("op_Explicit", BindingFlags.Static | BindingFlags.Public, null, new Type[]
 			{
 				newValue.GetType()
 			}, Array.Empty<ParameterModifier>());
-			if (method2 != null) {
-				return method2.Invoke(null, new object[]
+			if (explicitOperator != null) {
+				return explicitOperator.Invoke(null, new object[]
 				{
 					newValue
 				});
