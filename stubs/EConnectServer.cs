@@ -1,4 +1,4 @@
-// Stand-in of the eConnect document platform (the server of 012's EConnectApi client): OAuth 1.0a with HMAC-SHA1
+// Stand-in of the eConnect document platform (the server of Galbemex.pririVo.AVWin's EConnectApi client): OAuth 1.0a with HMAC-SHA1
 // (request token, access token with the verifier, then the resource call) and XML operations on each entity's
 // inbox and outbox. Under /econnect/api/{requesttoken,accesstoken,accessresource}; seed: stubs/data/econnect.json.
 using System.Security.Cryptography;

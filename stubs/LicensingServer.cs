@@ -1,4 +1,4 @@
-// Stand-in for the two licensing SOAP services of 013 (Galbemex.Licensing): the Administration
+// Stand-in for the two licensing SOAP services of Galbemex.Licensing: the Administration
 // service (POST /licensing/AdministrationService) and the License service (POST /licensing/LicenseService).
 // SOAP 1.1 with the XmlSerializer wire shapes of Administration.Contract.cs and License.cs, read and written
 // with System.Xml.Linq. Every call needs HTTP Basic credentials of a user in stubs/data/licensing.json.

@@ -1,4 +1,4 @@
-# 007 Advisor (REST): sign in at the identity server, get and refresh tokens, read the user info,
+# Galbemex.Advisor (REST): sign in at the identity server, get and refresh tokens, read the user info,
 # read the customers page by page and post a customer to the online API.
 new builder Galbemex.Advisor.Authentication.AuthorizeRequestBuilder
 call builder.GetAuthorizeUrl https://127.0.0.1:8443/advisor-identity/connect/authorize avwin code "openid email" https://127.0.0.1/avwin/callback state-1 nonce-1 -> url

@@ -1,4 +1,4 @@
-# 007/010 Advisor (SOAP): sign in, pick a company, get a session key, import two customers
+# Galbemex.Advisor.AVWin (SOAP): sign in, pick a company, get a session key, import two customers
 # (the second one invalid) and fetch the invoice bases. Each job is Begin / wait IsCompleted / End.
 new b Galbemex.Advisor.AVWin.ConnectionSettingsBuilder
 call b.SetSetting BaseAddress https://127.0.0.1:8443/

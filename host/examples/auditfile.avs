@@ -1,4 +1,4 @@
-# 004: read an XAF 3.2 and a CLAIR2 audit file, write the XAF one back as XAF 3.2 and read that again.
+# Galbemex.AuditFile: read an XAF 3.2 and a CLAIR2 audit file, write the XAF one back as XAF 3.2 and read that again.
 new p Galbemex.AuditFile.AuditFileParser
 call p.ParseAuditFileName host/examples/auditfile-xaf.xml -> c
 print c.GeneralSettings

@@ -1,4 +1,4 @@
-# 014: build a VAT report, send it for a company the access point knows (seed: 87654321), then
+# Galbemex.AutoReport: build a VAT report, send it for a company the access point knows (seed: 87654321), then
 # register the application and two companies. The access point's licence check refuses every key
 # here, so the last line fails with "Unauthorized - Unauthorized" (exit code 1).
 new s Galbemex.AutoReport.RequestSetting

@@ -1,4 +1,4 @@
-# 009/011: build a VAT return, deliver it to the Digipoort stand-in with the test client certificate, read its statuses.
+# Galbemex.Digipoort.AVWin: build a VAT return, deliver it to the Digipoort stand-in with the test client certificate, read its statuses.
 new r Galbemex.Digipoort.AVWin.VatReport 2024 host/examples/digipoort-years.json
 set r.Context.Identifier 123456789B01
 set r.Context.StartDate 2024-01-01

@@ -1,4 +1,4 @@
-# 003: e-banking against the eBanking stand-in (https://127.0.0.1:8443/ebanking/).
+# DraneTia.EBanking.AVWin: e-banking against the eBanking stand-in (https://127.0.0.1:8443/ebanking/).
 # 1. Connection settings.
 new b DraneTia.EBanking.AVWin.ConnectionSettingsBuilder
 print b.Settings

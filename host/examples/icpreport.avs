@@ -1,4 +1,4 @@
-# 009/011: an ICP opgaaf for Q1 2026 as XBRL: one context per customer (its country and VAT number), one line each.
+# Galbemex.Digipoort.AVWin: an ICP opgaaf for Q1 2026 as XBRL: one context per customer (its country and VAT number), one line each.
 new r Galbemex.Digipoort.AVWin.EUReport 2026 host/examples/digipoort-years.json
 set r.Context.Identifier 123456789B01
 set r.Context.StartDate 2026-01-01

@@ -1,4 +1,4 @@
-# 008/013: import a licence with two products, look up the customer, the product and the licences, create a licence.
+# Galbemex.Licensing.AVWin: import a licence with two products, look up the customer, the product and the licences, create a licence.
 new b Galbemex.Licensing.AVWin.ConnectionSettingsBuilder
 call b.SetSetting BaseAddress https://127.0.0.1:8443/licensing/
 call b.BuildSettings -> s

@@ -1,4 +1,4 @@
-# 005/006: sign in, list the unused photos of a company, fetch one to a file and mark it used.
+# Galbemex.MobileScanner.AVWin: sign in, list the unused photos of a company, fetch one to a file and mark it used.
 new asb Galbemex.MobileScanner.AVWin.AuthenticateSettingsBuilder
 call asb.SetSetting Server https://127.0.0.1:8443/mobilescanner/auth
 call asb.SetSetting ApiKey ms-test-key-2026

@@ -1,4 +1,4 @@
-# 012: list an inbox of the eConnect stand-in page by page, read one document, set its status, request an integration.
+# Galbemex.pririVo.AVWin: list an inbox of the eConnect stand-in page by page, read one document, set its status, request an integration.
 new b Galbemex.pririVo.AVWin.ConnectionSettingsBuilder
 call b.SetSetting BaseAddress https://127.0.0.1:8443/econnect/
 call b.SetSetting Verifier vrf-7Q2x9

@@ -1,4 +1,4 @@
-# 009/011: a VAT return (OB aangifte) for Q1 2024 as XBRL; 2020-2025 read their taxonomy from the JSON.
+# Galbemex.Digipoort.AVWin: a VAT return (OB aangifte) for Q1 2024 as XBRL; 2020-2025 read their taxonomy from the JSON.
 new r Galbemex.Digipoort.AVWin.VatReport 2024 host/examples/digipoort-years.json
 set r.Context.Identifier 123456789B01
 set r.Context.StartDate 2024-01-01

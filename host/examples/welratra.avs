@@ -1,4 +1,4 @@
-# 001: send an annual report for the client's approval, let the client approve it on the portal,
+# DraneTia.WelraTra: send an annual report for the client's approval, let the client approve it on the portal,
 # then read its status and delivery history.
 new h DraneTia.WelraTra.MD5Hasher
 call h.ComputeHash Accordeer2026 -> pw

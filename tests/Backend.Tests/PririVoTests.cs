@@ -3,7 +3,7 @@ using Galbemex.pririVo.AVWin;
 
 namespace Backend.Tests;
 
-/// <summary>012: PririVoServiceClient against the eConnect stand-in (seed: stubs/data/econnect.json).</summary>
+/// <summary>Galbemex.pririVo.AVWin: PririVoServiceClient against the eConnect stand-in (seed: stubs/data/econnect.json).</summary>
 public class PririVoTests
 {
     private const string Key = "avwin-consumer", Secret = "avwin-secret-4711", Requester = "req-avwin-01";
